@@ -728,7 +728,7 @@ namespace elneRa
             }
 
             string filename = string.Format("{0}.png", System.Guid.NewGuid());
-            string tempFileAndPath = path + @"\" + filename;
+            string tempFileAndPath = Path.Combine(path, filename);
 
             if (!File.Exists(tempFileAndPath))
             {

@@ -394,7 +394,8 @@ namespace Microsoft.Office.Interop.PowerPoint
                 part.FeedData(file);
             }
 
-            using (var image = Image.FromFile(fileName))
+            using (var file = File.OpenRead(fileName))
+            using (var image = Image.FromStream(file))
             {
                 return this.Add(string.Format(
                     "<p:pic {0}><p:nvPicPr><p:cNvPr id=\"{1}\" name=\"Picture {1}\"/><p:cNvPicPr/><p:nvPr/></p:nvPicPr><p:blipFill><a:blip r:embed=\"{2}\"/><a:stretch><a:fillRect/></a:stretch></p:blipFill>"
