@@ -217,7 +217,15 @@ namespace Microsoft.Office.Interop.PowerPoint
         private void Write(string fileName)
         {
             var template = fileName.EndsWith(".potx", StringComparison.OrdinalIgnoreCase) || fileName.EndsWith(".pot", StringComparison.OrdinalIgnoreCase);
-            this.Document.ChangeDocumentType(template ? PresentationDocumentType.Template : PresentationDocumentType.Presentation);
+            var type = template ? PresentationDocumentType.Template : PresentationDocumentType.Presentation;
+            if (this.Document.DocumentType != type)
+            {
+                // The type change moves the parts as they are stored, so what was changed is stored first.
+                this.Document.Save();
+                this.Document.ChangeDocumentType(type);
+                this.slides.Clear();
+            }
+
             this.Document.PackageProperties.Modified = DateTime.Now;
             this.Document.Save();
             File.WriteAllBytes(fileName, this.stream.ToArray());

@@ -38,31 +38,47 @@ namespace elneRa.Tests
         }
 
         /// <summary>
-        /// Runs the action while a timer answers each dialog it opens (the newest modal form) with the next step, and
-        /// returns the text of each dialog answered: a message box's message, or else the form's title.
+        /// Runs the action while a timer answers each dialog it opens (the newest modal form, once it has been shown for a
+        /// tick) with the next step, or closes it when no step is left; returns the text of each dialog answered: a message
+        /// box's message, or else the form's title. A step that fails closes its dialog and fails the test.
         /// </summary>
         protected static List<string> Dialogs(Action action, params Action<Form>[] steps)
         {
             var texts = new List<string>();
             var pending = new Queue<Action<Form>>(steps);
-            Form top = null;
+            Form seen = null, answered = null;
+            Exception failure = null;
+            var started = DateTime.Now;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                if (form == top)
+                if (DateTime.Now - started > TimeSpan.FromSeconds(20))
                 {
-                    return;
+                    failure = failure ?? new TimeoutException("A dialog was left open: " + (form == null ? "?" : form.Text));
+                    form?.Close();
                 }
-
-                top = form;
-                if (form != null)
+                else if (form != null && form == seen && form != answered)
                 {
+                    answered = form;
                     var message = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                     texts.Add(message != null ? (string)message.GetValue(form) : form.Text);
                     var step = pending.Count > 0 ? pending.Dequeue() : (f => f.Close());
-                    form.BeginInvoke(step, form);
+                    form.BeginInvoke((Action)(() =>
+                    {
+                        try
+                        {
+                            step(form);
+                        }
+                        catch (Exception ex)
+                        {
+                            failure = failure ?? ex;
+                            form.Close();
+                        }
+                    }));
                 }
+
+                seen = form;
             };
             timer.Start();
             try
@@ -72,6 +88,11 @@ namespace elneRa.Tests
             finally
             {
                 timer.Stop();
+            }
+
+            if (failure != null)
+            {
+                throw new InvalidOperationException("A dialog step failed.", failure);
             }
 
             return texts;
