@@ -24,7 +24,11 @@ namespace elneRa.Tests
 
         protected AddIn()
         {
-            Settings.Default.Reset();
+            foreach (System.Configuration.SettingsProperty property in Settings.Default.Properties)
+            {
+                Settings.Default[property.Name] = property.PropertyType == typeof(bool) ? (object)bool.Parse((string)property.DefaultValue) : property.DefaultValue;
+            }
+
             Directory.CreateDirectory(this.Dir);
             this.App.Presentations.Add().Slides.Add(1, PowerPoint.PpSlideLayout.ppLayoutBlank);
             var addIn = new ThisAddIn(new Factory(), this.App);
@@ -98,10 +102,22 @@ namespace elneRa.Tests
             return texts;
         }
 
-        /// <summary>A step that clicks the button with this text.</summary>
+        /// <summary>A step that clicks the button with this name or text, on its tab page as a user would.</summary>
         protected static Action<Form> Press(string text)
         {
-            return form => Find<Button>(form, b => b.Text.Replace("&", string.Empty) == text).PerformClick();
+            return form =>
+            {
+                var button = Find<Button>(form, b => b.Name == text || b.Text.Replace("&", string.Empty) == text);
+                for (var parent = button.Parent; parent != null; parent = parent.Parent)
+                {
+                    if (parent is TabPage)
+                    {
+                        ((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
+                    }
+                }
+
+                button.PerformClick();
+            };
         }
 
         /// <summary>A step that types into controls by name, then clicks the button with this text.</summary>
