@@ -146,8 +146,10 @@ namespace elneRa.special
             try
             {
                 // The image is loaded and disposed at once so the file is not left locked.
-                Image image = Image.FromFile(filename);
-                image.Dispose();
+                using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read))
+                {
+                    Image.FromStream(fs).Dispose();
+                }
                 return (true);
             }
             catch (Exception)
