@@ -31,41 +31,26 @@ namespace elneRa
             this.textBoxName = new System.Windows.Forms.TextBox();
             this.buttonAdd = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            // 
-            // labelShapesMaster
-            // 
             this.labelShapesMaster.Location = new System.Drawing.Point(12, 15);
             this.labelShapesMaster.Name = "labelShapesMaster";
             this.labelShapesMaster.Size = new System.Drawing.Size(100, 20);
             this.labelShapesMaster.TabIndex = 0;
             this.labelShapesMaster.Text = global::elneRa.Properties.Resources.Shapes_master_;
-            // 
-            // comboBoxShapesMaster
-            // 
             this.comboBoxShapesMaster.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxShapesMaster.FormattingEnabled = true;
             this.comboBoxShapesMaster.Location = new System.Drawing.Point(118, 12);
             this.comboBoxShapesMaster.Name = "comboBoxShapesMaster";
             this.comboBoxShapesMaster.Size = new System.Drawing.Size(250, 21);
             this.comboBoxShapesMaster.TabIndex = 1;
-            // 
-            // labelName
-            // 
             this.labelName.Location = new System.Drawing.Point(12, 42);
             this.labelName.Name = "labelName";
             this.labelName.Size = new System.Drawing.Size(100, 20);
             this.labelName.TabIndex = 2;
             this.labelName.Text = global::elneRa.Properties.Resources.Name_;
-            // 
-            // textBoxName
-            // 
             this.textBoxName.Location = new System.Drawing.Point(118, 39);
             this.textBoxName.Name = "textBoxName";
             this.textBoxName.Size = new System.Drawing.Size(250, 20);
             this.textBoxName.TabIndex = 3;
-            // 
-            // buttonAdd
-            // 
             this.buttonAdd.Click += new System.EventHandler(this.ButtonAddClick);
             this.buttonAdd.Location = new System.Drawing.Point(293, 68);
             this.buttonAdd.Name = "buttonAdd";
@@ -73,9 +58,6 @@ namespace elneRa
             this.buttonAdd.TabIndex = 4;
             this.buttonAdd.Text = global::elneRa.Properties.Resources.Add;
             this.buttonAdd.UseVisualStyleBackColor = true;
-            // 
-            // FormAddShapesToMaster
-            // 
             this.AcceptButton = this.buttonAdd;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(380, 100);

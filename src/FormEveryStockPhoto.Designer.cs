@@ -29,24 +29,15 @@ namespace elneRa
             this.textBoxKeyword = new System.Windows.Forms.TextBox();
             this.buttonSearch = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            // 
-            // labelKeyword
-            // 
             this.labelKeyword.Location = new System.Drawing.Point(12, 15);
             this.labelKeyword.Name = "labelKeyword";
             this.labelKeyword.Size = new System.Drawing.Size(70, 20);
             this.labelKeyword.TabIndex = 0;
             this.labelKeyword.Text = global::elneRa.Properties.Resources.Keyword_;
-            // 
-            // textBoxKeyword
-            // 
             this.textBoxKeyword.Location = new System.Drawing.Point(88, 12);
             this.textBoxKeyword.Name = "textBoxKeyword";
             this.textBoxKeyword.Size = new System.Drawing.Size(199, 20);
             this.textBoxKeyword.TabIndex = 1;
-            // 
-            // buttonSearch
-            // 
             this.buttonSearch.Click += new System.EventHandler(this.ButtonSearchClick);
             this.buttonSearch.Location = new System.Drawing.Point(293, 10);
             this.buttonSearch.Name = "buttonSearch";
@@ -54,9 +45,6 @@ namespace elneRa
             this.buttonSearch.TabIndex = 2;
             this.buttonSearch.Text = global::elneRa.Properties.Resources.Search;
             this.buttonSearch.UseVisualStyleBackColor = true;
-            // 
-            // FormEveryStockPhoto
-            // 
             this.AcceptButton = this.buttonSearch;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(380, 44);

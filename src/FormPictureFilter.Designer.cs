@@ -28,9 +28,6 @@ namespace elneRa
             this.textBoxPictureFilter = new System.Windows.Forms.TextBox();
             this.buttonPictureFilterSave = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            // 
-            // textBoxPictureFilter
-            // 
             this.textBoxPictureFilter.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::elneRa.Properties.Settings.Default, "pictureFilter", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.textBoxPictureFilter.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TextBoxPictureFilterKeyDown);
             this.textBoxPictureFilter.Location = new System.Drawing.Point(12, 10);
@@ -38,9 +35,6 @@ namespace elneRa
             this.textBoxPictureFilter.Size = new System.Drawing.Size(180, 20);
             this.textBoxPictureFilter.TabIndex = 0;
             this.textBoxPictureFilter.Text = global::elneRa.Properties.Settings.Default.pictureFilter;
-            // 
-            // buttonPictureFilterSave
-            // 
             this.buttonPictureFilterSave.Click += new System.EventHandler(this.ButtonPictureFilterSaveClick);
             this.buttonPictureFilterSave.Location = new System.Drawing.Point(198, 8);
             this.buttonPictureFilterSave.Name = "buttonPictureFilterSave";
@@ -48,9 +42,6 @@ namespace elneRa
             this.buttonPictureFilterSave.TabIndex = 1;
             this.buttonPictureFilterSave.Text = global::elneRa.Properties.Resources.Save;
             this.buttonPictureFilterSave.UseVisualStyleBackColor = true;
-            // 
-            // FormPictureFilter
-            // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(284, 40);
             this.Controls.Add(this.textBoxPictureFilter);

@@ -27,16 +27,10 @@ namespace elneRa
         private void InitializeComponent() {
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.SuspendLayout();
-            // 
-            // progressBar1
-            // 
             this.progressBar1.Location = new System.Drawing.Point(12, 12);
             this.progressBar1.Name = "progressBar1";
             this.progressBar1.Size = new System.Drawing.Size(276, 18);
             this.progressBar1.TabIndex = 0;
-            // 
-            // FormPictureGalleryLoadProgressBar
-            // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(300, 42);
             this.Controls.Add(this.progressBar1);

@@ -31,41 +31,26 @@ namespace elneRa
             this.textBoxFileName = new System.Windows.Forms.TextBox();
             this.buttonSave = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            // 
-            // labelTemplatePath
-            // 
             this.labelTemplatePath.Location = new System.Drawing.Point(12, 15);
             this.labelTemplatePath.Name = "labelTemplatePath";
             this.labelTemplatePath.Size = new System.Drawing.Size(100, 20);
             this.labelTemplatePath.TabIndex = 0;
             this.labelTemplatePath.Text = global::elneRa.Properties.Resources.Template_folder_;
-            // 
-            // comboBoxTemplatePath
-            // 
             this.comboBoxTemplatePath.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxTemplatePath.FormattingEnabled = true;
             this.comboBoxTemplatePath.Location = new System.Drawing.Point(118, 12);
             this.comboBoxTemplatePath.Name = "comboBoxTemplatePath";
             this.comboBoxTemplatePath.Size = new System.Drawing.Size(250, 21);
             this.comboBoxTemplatePath.TabIndex = 1;
-            // 
-            // labelFileName
-            // 
             this.labelFileName.Location = new System.Drawing.Point(12, 42);
             this.labelFileName.Name = "labelFileName";
             this.labelFileName.Size = new System.Drawing.Size(100, 20);
             this.labelFileName.TabIndex = 2;
             this.labelFileName.Text = global::elneRa.Properties.Resources.File_name_;
-            // 
-            // textBoxFileName
-            // 
             this.textBoxFileName.Location = new System.Drawing.Point(118, 39);
             this.textBoxFileName.Name = "textBoxFileName";
             this.textBoxFileName.Size = new System.Drawing.Size(250, 20);
             this.textBoxFileName.TabIndex = 3;
-            // 
-            // buttonSave
-            // 
             this.buttonSave.Click += new System.EventHandler(this.ButtonSaveClick);
             this.buttonSave.Location = new System.Drawing.Point(293, 68);
             this.buttonSave.Name = "buttonSave";
@@ -73,9 +58,6 @@ namespace elneRa
             this.buttonSave.TabIndex = 4;
             this.buttonSave.Text = global::elneRa.Properties.Resources.Save;
             this.buttonSave.UseVisualStyleBackColor = true;
-            // 
-            // FormSavePresToTempPath
-            // 
             this.AcceptButton = this.buttonSave;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(380, 100);

@@ -31,48 +31,30 @@ namespace elneRa
             this.textBoxDescription = new System.Windows.Forms.TextBox();
             this.okButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            // 
-            // labelProductName
-            // 
             this.labelProductName.Location = new System.Drawing.Point(12, 12);
             this.labelProductName.Name = "labelProductName";
             this.labelProductName.Size = new System.Drawing.Size(336, 20);
             this.labelProductName.TabIndex = 0;
-            // 
-            // labelVersion
-            // 
             this.labelVersion.Location = new System.Drawing.Point(12, 36);
             this.labelVersion.Name = "labelVersion";
             this.labelVersion.Size = new System.Drawing.Size(336, 20);
             this.labelVersion.TabIndex = 1;
-            // 
-            // labelCopyright
-            // 
             this.labelCopyright.Location = new System.Drawing.Point(12, 60);
             this.labelCopyright.Name = "labelCopyright";
             this.labelCopyright.Size = new System.Drawing.Size(336, 20);
             this.labelCopyright.TabIndex = 2;
-            // 
-            // textBoxDescription
-            // 
             this.textBoxDescription.Location = new System.Drawing.Point(12, 84);
             this.textBoxDescription.Multiline = true;
             this.textBoxDescription.Name = "textBoxDescription";
             this.textBoxDescription.ReadOnly = true;
             this.textBoxDescription.Size = new System.Drawing.Size(336, 80);
             this.textBoxDescription.TabIndex = 3;
-            // 
-            // okButton
-            // 
             this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.okButton.Location = new System.Drawing.Point(273, 175);
             this.okButton.Name = "okButton";
             this.okButton.Size = new System.Drawing.Size(75, 23);
             this.okButton.TabIndex = 4;
             this.okButton.Text = global::elneRa.Properties.Resources.OK;
-            // 
-            // InfoBox
-            // 
             this.AcceptButton = this.okButton;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(360, 210);

@@ -1,3 +1,5 @@
+using Microsoft.Office.Tools.Ribbon;
+
 namespace elneRa
 {
     partial class Ribbon
@@ -60,9 +62,6 @@ namespace elneRa
             this.label13 = this.Factory.CreateRibbonLabel();
             this.label14 = this.Factory.CreateRibbonLabel();
             this.buttonUpdate = this.Factory.CreateRibbonButton();
-            // 
-            // tab1
-            // 
             this.tab1.Groups.Add(this.group1);
             this.tab1.Groups.Add(this.group3);
             this.tab1.Groups.Add(this.group4);
@@ -70,9 +69,6 @@ namespace elneRa
             this.tab1.Groups.Add(this.group2);
             this.tab1.Label = "Aphrodite";
             this.tab1.Name = "tab1";
-            // 
-            // group1
-            // 
             this.group1.Label = "Templates";
             this.group1.Name = "group1";
             this.group1.Items.Add(this.button1);
@@ -80,54 +76,30 @@ namespace elneRa
             this.group1.Items.Add(this.label1);
             this.group1.Items.Add(this.label2);
             this.group1.Items.Add(this.menu1);
-            // 
-            // button1
-            // 
             this.button1.Label = "Open template";
             this.button1.Name = "button1";
-            this.button1.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.Button1Click);
-            // 
-            // buttonEditTemplate
-            // 
+            this.button1.Click += new RibbonControlEventHandler(this.Button1Click);
             this.buttonEditTemplate.Label = "Edit template";
             this.buttonEditTemplate.Name = "buttonEditTemplate";
-            this.buttonEditTemplate.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ButtonEditTemplateClick);
-            // 
-            // label1
-            // 
+            this.buttonEditTemplate.Click += new RibbonControlEventHandler(this.ButtonEditTemplateClick);
             this.label1.Label = " ";
             this.label1.Name = "label1";
-            // 
-            // label2
-            // 
             this.label2.Label = " ";
             this.label2.Name = "label2";
-            // 
-            // menu1
-            // 
             this.menu1.Label = "Save";
             this.menu1.Name = "menu1";
             this.menu1.Items.Add(this.buttonSaveChanges);
             this.menu1.Items.Add(this.buttonSavePresToTempPath);
-            // 
-            // buttonSaveChanges
-            // 
             this.buttonSaveChanges.Label = "Save changes";
             this.buttonSaveChanges.Name = "buttonSaveChanges";
-            this.buttonSaveChanges.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ButtonSaveChangesClick);
-            // 
-            // buttonSavePresToTempPath
-            // 
+            this.buttonSaveChanges.Click += new RibbonControlEventHandler(this.ButtonSaveChangesClick);
             this.buttonSavePresToTempPath.Label = "Save as template";
             this.buttonSavePresToTempPath.Name = "buttonSavePresToTempPath";
-            this.buttonSavePresToTempPath.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ButtonSavePresToTempPathClick);
-            // 
-            // group3
-            // 
+            this.buttonSavePresToTempPath.Click += new RibbonControlEventHandler(this.ButtonSavePresToTempPathClick);
             this.group3.DialogLauncher = this.Factory.CreateRibbonDialogLauncher();
             this.group3.Label = "Pictures and shapes";
             this.group3.Name = "group3";
-            this.group3.DialogLauncherClick += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.Group3DialogLauncherClick);
+            this.group3.DialogLauncherClick += new RibbonControlEventHandler(this.Group3DialogLauncherClick);
             this.group3.Items.Add(this.picBrowser);
             this.group3.Items.Add(this.shapeBrowser);
             this.group3.Items.Add(this.separator1);
@@ -135,85 +107,43 @@ namespace elneRa
             this.group3.Items.Add(this.box2);
             this.group3.Items.Add(this.label3);
             this.group3.Items.Add(this.label4);
-            // 
-            // picBrowser
-            // 
             this.picBrowser.Label = "Pictures";
             this.picBrowser.Name = "picBrowser";
-            this.picBrowser.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.Gallery1Click);
-            this.picBrowser.ItemsLoading += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.Gallery1ItemsLoading);
-            // 
-            // shapeBrowser
-            // 
+            this.picBrowser.Click += new RibbonControlEventHandler(this.Gallery1Click);
+            this.picBrowser.ItemsLoading += new RibbonControlEventHandler(this.Gallery1ItemsLoading);
             this.shapeBrowser.Label = "Shapes";
             this.shapeBrowser.Name = "shapeBrowser";
-            this.shapeBrowser.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ShapeBrowserClick);
-            this.shapeBrowser.ItemsLoading += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ShapeBrowserItemsLoading);
-            // 
-            // separator1
-            // 
+            this.shapeBrowser.Click += new RibbonControlEventHandler(this.ShapeBrowserClick);
+            this.shapeBrowser.ItemsLoading += new RibbonControlEventHandler(this.ShapeBrowserItemsLoading);
             this.separator1.Name = "separator1";
-            // 
-            // box1
-            // 
             this.box1.Name = "box1";
             this.box1.Items.Add(this.buttonPictureFilter);
             this.box1.Items.Add(this.labelPictureFilter);
             this.box1.Items.Add(this.buttonPictureFilterReset);
-            // 
-            // buttonPictureFilter
-            // 
             this.buttonPictureFilter.Label = "Picture filter";
             this.buttonPictureFilter.Name = "buttonPictureFilter";
-            this.buttonPictureFilter.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ButtonPictureFilterClick);
-            // 
-            // labelPictureFilter
-            // 
+            this.buttonPictureFilter.Click += new RibbonControlEventHandler(this.ButtonPictureFilterClick);
             this.labelPictureFilter.Label = "Current: none";
             this.labelPictureFilter.Name = "labelPictureFilter";
-            // 
-            // buttonPictureFilterReset
-            // 
             this.buttonPictureFilterReset.Label = "Reset";
             this.buttonPictureFilterReset.Name = "buttonPictureFilterReset";
-            this.buttonPictureFilterReset.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ButtonPictureFilterResetClick);
-            // 
-            // box2
-            // 
+            this.buttonPictureFilterReset.Click += new RibbonControlEventHandler(this.ButtonPictureFilterResetClick);
             this.box2.Name = "box2";
             this.box2.Items.Add(this.buttonShapeFilter);
             this.box2.Items.Add(this.labelShapeFilter);
             this.box2.Items.Add(this.buttonResetShapeFilter);
-            // 
-            // buttonShapeFilter
-            // 
             this.buttonShapeFilter.Label = "Shape filter";
             this.buttonShapeFilter.Name = "buttonShapeFilter";
-            this.buttonShapeFilter.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ButtonShapeFilterClick);
-            // 
-            // labelShapeFilter
-            // 
+            this.buttonShapeFilter.Click += new RibbonControlEventHandler(this.ButtonShapeFilterClick);
             this.labelShapeFilter.Label = "Current: none";
             this.labelShapeFilter.Name = "labelShapeFilter";
-            // 
-            // buttonResetShapeFilter
-            // 
             this.buttonResetShapeFilter.Label = "Reset";
             this.buttonResetShapeFilter.Name = "buttonResetShapeFilter";
-            this.buttonResetShapeFilter.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ButtonResetShapeFilterClick);
-            // 
-            // label3
-            // 
+            this.buttonResetShapeFilter.Click += new RibbonControlEventHandler(this.ButtonResetShapeFilterClick);
             this.label3.Label = " ";
             this.label3.Name = "label3";
-            // 
-            // label4
-            // 
             this.label4.Label = " ";
             this.label4.Name = "label4";
-            // 
-            // group4
-            // 
             this.group4.Label = "Tools";
             this.group4.Name = "group4";
             this.group4.Items.Add(this.buttonAddShapeToMaster);
@@ -222,41 +152,20 @@ namespace elneRa
             this.group4.Items.Add(this.buttonEveryStockPhoto);
             this.group4.Items.Add(this.label5);
             this.group4.Items.Add(this.label6);
-            // 
-            // buttonAddShapeToMaster
-            // 
             this.buttonAddShapeToMaster.Label = "Add shapes to master";
             this.buttonAddShapeToMaster.Name = "buttonAddShapeToMaster";
-            this.buttonAddShapeToMaster.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ButtonAddShapeToMasterClick);
-            // 
-            // buttonExtractPicture
-            // 
+            this.buttonAddShapeToMaster.Click += new RibbonControlEventHandler(this.ButtonAddShapeToMasterClick);
             this.buttonExtractPicture.Label = "Extract picture";
             this.buttonExtractPicture.Name = "buttonExtractPicture";
-            this.buttonExtractPicture.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ButtonExtractPictureClick);
-            // 
-            // separator2
-            // 
+            this.buttonExtractPicture.Click += new RibbonControlEventHandler(this.ButtonExtractPictureClick);
             this.separator2.Name = "separator2";
-            // 
-            // buttonEveryStockPhoto
-            // 
             this.buttonEveryStockPhoto.Label = "EveryStockPhoto";
             this.buttonEveryStockPhoto.Name = "buttonEveryStockPhoto";
-            this.buttonEveryStockPhoto.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ButtonEveryStockPhotoClick);
-            // 
-            // label5
-            // 
+            this.buttonEveryStockPhoto.Click += new RibbonControlEventHandler(this.ButtonEveryStockPhotoClick);
             this.label5.Label = " ";
             this.label5.Name = "label5";
-            // 
-            // label6
-            // 
             this.label6.Label = " ";
             this.label6.Name = "label6";
-            // 
-            // groupAdmin
-            // 
             this.groupAdmin.Label = "Administration";
             this.groupAdmin.Name = "groupAdmin";
             this.groupAdmin.Items.Add(this.buttonConfig);
@@ -268,57 +177,27 @@ namespace elneRa
             this.groupAdmin.Items.Add(this.buttonDeleteCache);
             this.groupAdmin.Items.Add(this.label9);
             this.groupAdmin.Items.Add(this.label11);
-            // 
-            // buttonConfig
-            // 
             this.buttonConfig.Label = "Configuration";
             this.buttonConfig.Name = "buttonConfig";
-            this.buttonConfig.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ButtonConfigClick);
-            // 
-            // label7
-            // 
+            this.buttonConfig.Click += new RibbonControlEventHandler(this.ButtonConfigClick);
             this.label7.Label = " ";
             this.label7.Name = "label7";
-            // 
-            // label8
-            // 
             this.label8.Label = " ";
             this.label8.Name = "label8";
-            // 
-            // buttonImportConfig
-            // 
             this.buttonImportConfig.Label = "Import settings";
             this.buttonImportConfig.Name = "buttonImportConfig";
-            this.buttonImportConfig.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ButtonImportConfigClick);
-            // 
-            // buttonExportConfig
-            // 
+            this.buttonImportConfig.Click += new RibbonControlEventHandler(this.ButtonImportConfigClick);
             this.buttonExportConfig.Label = "Export settings";
             this.buttonExportConfig.Name = "buttonExportConfig";
-            this.buttonExportConfig.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ButtonExportConfigClick);
-            // 
-            // separator4
-            // 
+            this.buttonExportConfig.Click += new RibbonControlEventHandler(this.ButtonExportConfigClick);
             this.separator4.Name = "separator4";
-            // 
-            // buttonDeleteCache
-            // 
             this.buttonDeleteCache.Label = "Delete cache";
             this.buttonDeleteCache.Name = "buttonDeleteCache";
-            this.buttonDeleteCache.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ButtonDeleteCacheClick);
-            // 
-            // label9
-            // 
+            this.buttonDeleteCache.Click += new RibbonControlEventHandler(this.ButtonDeleteCacheClick);
             this.label9.Label = " ";
             this.label9.Name = "label9";
-            // 
-            // label11
-            // 
             this.label11.Label = " ";
             this.label11.Name = "label11";
-            // 
-            // group2
-            // 
             this.group2.Label = "Info";
             this.group2.Name = "group2";
             this.group2.Items.Add(this.buttonActivation);
@@ -328,51 +207,27 @@ namespace elneRa
             this.group2.Items.Add(this.label13);
             this.group2.Items.Add(this.label14);
             this.group2.Items.Add(this.buttonUpdate);
-            // 
-            // buttonActivation
-            // 
             this.buttonActivation.Label = "Activation";
             this.buttonActivation.Name = "buttonActivation";
-            this.buttonActivation.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ButtonActivationClick);
-            // 
-            // label10
-            // 
+            this.buttonActivation.Click += new RibbonControlEventHandler(this.ButtonActivationClick);
             this.label10.Label = " ";
             this.label10.Name = "label10";
-            // 
-            // label12
-            // 
             this.label12.Label = " ";
             this.label12.Name = "label12";
-            // 
-            // button4
-            // 
             this.button4.Label = "Info";
             this.button4.Name = "button4";
-            this.button4.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.Button4Click);
-            // 
-            // label13
-            // 
+            this.button4.Click += new RibbonControlEventHandler(this.Button4Click);
             this.label13.Label = " ";
             this.label13.Name = "label13";
-            // 
-            // label14
-            // 
             this.label14.Label = " ";
             this.label14.Name = "label14";
-            // 
-            // buttonUpdate
-            // 
             this.buttonUpdate.Label = "Check for updates";
             this.buttonUpdate.Name = "buttonUpdate";
-            this.buttonUpdate.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.ButtonUpdateClick);
-            // 
-            // Ribbon
-            // 
+            this.buttonUpdate.Click += new RibbonControlEventHandler(this.ButtonUpdateClick);
             this.Name = "Ribbon";
             this.RibbonType = "Microsoft.PowerPoint.Presentation";
             this.Tabs.Add(this.tab1);
-            this.Load += new Microsoft.Office.Tools.Ribbon.RibbonUIEventHandler(this.RibbonLoad);
+            this.Load += new RibbonUIEventHandler(this.RibbonLoad);
         }
 
         #endregion

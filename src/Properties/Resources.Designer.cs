@@ -37,587 +37,102 @@ namespace elneRa.Properties {
                 resourceCulture = value;
             }
         }
-        
-        internal static string Author__ {
-            get {
-                return ResourceManager.GetString("Author__", resourceCulture);
-            }
-        }
-        
-        internal static string Could_not_copy_file_ {
-            get {
-                return ResourceManager.GetString("Could_not_copy_file_", resourceCulture);
-            }
-        }
-        
-        internal static string Could_not_reach_ {
-            get {
-                return ResourceManager.GetString("Could_not_reach_", resourceCulture);
-            }
-        }
-        
-        internal static string Created__ {
-            get {
-                return ResourceManager.GetString("Created__", resourceCulture);
-            }
-        }
-        
-        internal static string Current__ {
-            get {
-                return ResourceManager.GetString("Current__", resourceCulture);
-            }
-        }
-        
-        internal static string Current__none {
-            get {
-                return ResourceManager.GetString("Current__none", resourceCulture);
-            }
-        }
-        
-        internal static string Do_you_want_to_save_overwrite_the_following_file_ {
-            get {
-                return ResourceManager.GetString("Do_you_want_to_save_overwrite_the_following_file_", resourceCulture);
-            }
-        }
-        
-        internal static string Do_you_want_to_use_the_color_scheme_of_the_original_shapes_ {
-            get {
-                return ResourceManager.GetString("Do_you_want_to_use_the_color_scheme_of_the_original_shapes_", resourceCulture);
-            }
-        }
-        
-        internal static string Either_your_master_does_not_contain_shapes_or_there_is_no_shape_named_with_the_given_filter_keyword_ {
-            get {
-                return ResourceManager.GetString("Either_your_master_does_not_contain_shapes_or_there_is_no_shape_named_with_the_given_filter_keyword_", resourceCulture);
-            }
-        }
-        
-        internal static string Either_your_picture_path_does_not_contain_pictures_or_there_is_no_picture_named_with_the_given_filter_keyword_ {
-            get {
-                return ResourceManager.GetString("Either_your_picture_path_does_not_contain_pictures_or_there_is_no_picture_named_with_the_given_filter_keyword_", resourceCulture);
-            }
-        }
-        
-        internal static string Error_ {
-            get {
-                return ResourceManager.GetString("Error_", resourceCulture);
-            }
-        }
-        
-        internal static string Export_completed {
-            get {
-                return ResourceManager.GetString("Export_completed", resourceCulture);
-            }
-        }
-        
-        internal static string Export_settings {
-            get {
-                return ResourceManager.GetString("Export_settings", resourceCulture);
-            }
-        }
-        
-        internal static string Import {
-            get {
-                return ResourceManager.GetString("Import", resourceCulture);
-            }
-        }
-        
-        internal static string Import_color_scheme {
-            get {
-                return ResourceManager.GetString("Import_color_scheme", resourceCulture);
-            }
-        }
-        
-        internal static string Import_completed {
-            get {
-                return ResourceManager.GetString("Import_completed", resourceCulture);
-            }
-        }
-        
-        internal static string Last_edit__ {
-            get {
-                return ResourceManager.GetString("Last_edit__", resourceCulture);
-            }
-        }
-        
-        internal static string No_pictures_found_ {
-            get {
-                return ResourceManager.GetString("No_pictures_found_", resourceCulture);
-            }
-        }
-        
-        internal static string No_shapes_found_ {
-            get {
-                return ResourceManager.GetString("No_shapes_found_", resourceCulture);
-            }
-        }
-        
-        internal static string One_or_more_slides_of_your_master_don_t_have_the_right_format_ {
-            get {
-                return ResourceManager.GetString("One_or_more_slides_of_your_master_don_t_have_the_right_format_", resourceCulture);
-            }
-        }
-        
-        internal static string Please_define_in_the_following_form_ {
-            get {
-                return ResourceManager.GetString("Please_define_in_the_following_form_", resourceCulture);
-            }
-        }
-        
-        internal static string Please_select_a_PowerPoint_file_as_Shapes_Master_file_ {
-            get {
-                return ResourceManager.GetString("Please_select_a_PowerPoint_file_as_Shapes_Master_file_", resourceCulture);
-            }
-        }
-        
-        internal static string Please_select_a_picture_first_ {
-            get {
-                return ResourceManager.GetString("Please_select_a_picture_first_", resourceCulture);
-            }
-        }
-        
-        internal static string Please_select_only_one_picture_to_extract_it_to_a_file_ {
-            get {
-                return ResourceManager.GetString("Please_select_only_one_picture_to_extract_it_to_a_file_", resourceCulture);
-            }
-        }
-        
-        internal static string Save {
-            get {
-                return ResourceManager.GetString("Save", resourceCulture);
-            }
-        }
-        
-        internal static string Save_picture {
-            get {
-                return ResourceManager.GetString("Save_picture", resourceCulture);
-            }
-        }
-        
-        internal static string Select_the_config_file_you_want_to_import_in_the_following_form_ {
-            get {
-                return ResourceManager.GetString("Select_the_config_file_you_want_to_import_in_the_following_form_", resourceCulture);
-            }
-        }
-        
-        internal static string Select_the_path_where_to_save_the_ShapesMaster_file_ {
-            get {
-                return ResourceManager.GetString("Select_the_path_where_to_save_the_ShapesMaster_file_", resourceCulture);
-            }
-        }
-        
-        internal static string Successed {
-            get {
-                return ResourceManager.GetString("Successed", resourceCulture);
-            }
-        }
-        
-        internal static string The_active_presentation_is_not_included_in_your_templates_path__Do_you_want_to_save_the_active_presentation_as_template_ {
-            get {
-                return ResourceManager.GetString("The_active_presentation_is_not_included_in_your_templates_path__Do_you_want_to_save_the_active_presentation_as_template_", resourceCulture);
-            }
-        }
-        
-        internal static string The_directory_you_have_choosen_is_not_available_ {
-            get {
-                return ResourceManager.GetString("The_directory_you_have_choosen_is_not_available_", resourceCulture);
-            }
-        }
-        
-        internal static string The_file_you_have_choosen_does_not_exists_ {
-            get {
-                return ResourceManager.GetString("The_file_you_have_choosen_does_not_exists_", resourceCulture);
-            }
-        }
-        
-        internal static string The_settings_have_been_exported_ {
-            get {
-                return ResourceManager.GetString("The_settings_have_been_exported_", resourceCulture);
-            }
-        }
-        
-        internal static string The_settings_have_been_imported_ {
-            get {
-                return ResourceManager.GetString("The_settings_have_been_imported_", resourceCulture);
-            }
-        }
-        
-        internal static string There_are_no_picture_paths_set_ {
-            get {
-                return ResourceManager.GetString("There_are_no_picture_paths_set_", resourceCulture);
-            }
-        }
-        
-        internal static string There_has_been_a_problem_while_exporting_the_settings__ {
-            get {
-                return ResourceManager.GetString("There_has_been_a_problem_while_exporting_the_settings__", resourceCulture);
-            }
-        }
-        
-        internal static string There_is_a_problem_with_the_selected_file__Could_not_import_ {
-            get {
-                return ResourceManager.GetString("There_is_a_problem_with_the_selected_file__Could_not_import_", resourceCulture);
-            }
-        }
-        
-        internal static string There_is_no_shapes_master_set_ {
-            get {
-                return ResourceManager.GetString("There_is_no_shapes_master_set_", resourceCulture);
-            }
-        }
-        
-        internal static string There_is_no_template_path_set_ {
-            get {
-                return ResourceManager.GetString("There_is_no_template_path_set_", resourceCulture);
-            }
-        }
-        
-        internal static string This_function_is_only_available_for_shapes_that_include_pictures_only_ {
-            get {
-                return ResourceManager.GetString("This_function_is_only_available_for_shapes_that_include_pictures_only_", resourceCulture);
-            }
-        }
-        
-        internal static string Title__ {
-            get {
-                return ResourceManager.GetString("Title__", resourceCulture);
-            }
-        }
-        
-        internal static string Update_Check {
-            get {
-                return ResourceManager.GetString("Update_Check", resourceCulture);
-            }
-        }
-        
-        internal static string Update_New_version {
-            get {
-                return ResourceManager.GetString("Update_New_version", resourceCulture);
-            }
-        }
-        
-        internal static string Update_OpenWeb {
-            get {
-                return ResourceManager.GetString("Update_OpenWeb", resourceCulture);
-            }
-        }
-        
-        internal static string Update_VersionAvailable {
-            get {
-                return ResourceManager.GetString("Update_VersionAvailable", resourceCulture);
-            }
-        }
-        
-        internal static string Update_VersionNotAvailable {
-            get {
-                return ResourceManager.GetString("Update_VersionNotAvailable", resourceCulture);
-            }
-        }
-        
-        internal static string Update_Your_version {
-            get {
-                return ResourceManager.GetString("Update_Your_version", resourceCulture);
-            }
-        }
-        
-        internal static string Warning_ {
-            get {
-                return ResourceManager.GetString("Warning_", resourceCulture);
-            }
-        }
-        
-        internal static string Will_skip_this_folder_ {
-            get {
-                return ResourceManager.GetString("Will_skip_this_folder_", resourceCulture);
-            }
-        }
-        
-        internal static string Wrong_file_format {
-            get {
-                return ResourceManager.GetString("Wrong_file_format", resourceCulture);
-            }
-        }
-        
-        internal static string You_did_not_activate_the_Aphrodite_AddIn_yet__Please_activate_in_the_following_form_ {
-            get {
-                return ResourceManager.GetString("You_did_not_activate_the_Aphrodite_AddIn_yet__Please_activate_in_the_following_form_", resourceCulture);
-            }
-        }
-        
-        internal static string _Please_check_if_you_have_the_rights_to_copy_pictures_from_your_picture_path_ {
-            get {
-                return ResourceManager.GetString("_Please_check_if_you_have_the_rights_to_copy_pictures_from_your_picture_path_", resourceCulture);
-            }
-        }
-        
-        internal static string _successfully_deleted_ {
-            get {
-                return ResourceManager.GetString("_successfully_deleted_", resourceCulture);
-            }
-        }
-        
-        internal static string _to_temp_directory__This_may_cause_performance_problems_ {
-            get {
-                return ResourceManager.GetString("_to_temp_directory__This_may_cause_performance_problems_", resourceCulture);
-            }
-        }
-        
-        internal static string Loading___ {
-            get {
-                return ResourceManager.GetString("Loading___", resourceCulture);
-            }
-        }
-        
-        internal static string About {
-            get {
-                return ResourceManager.GetString("About", resourceCulture);
-            }
-        }
-        
-        internal static string Version_ {
-            get {
-                return ResourceManager.GetString("Version_", resourceCulture);
-            }
-        }
-        
-        internal static string OK {
-            get {
-                return ResourceManager.GetString("OK", resourceCulture);
-            }
-        }
-        
-        internal static string Cancel {
-            get {
-                return ResourceManager.GetString("Cancel", resourceCulture);
-            }
-        }
-        
-        internal static string Picture_filter {
-            get {
-                return ResourceManager.GetString("Picture_filter", resourceCulture);
-            }
-        }
-        
-        internal static string Standard_folders {
-            get {
-                return ResourceManager.GetString("Standard_folders", resourceCulture);
-            }
-        }
-        
-        internal static string Create_standard_folders_ {
-            get {
-                return ResourceManager.GetString("Create_standard_folders_", resourceCulture);
-            }
-        }
-        
-        internal static string Don_t_ask_again {
-            get {
-                return ResourceManager.GetString("Don_t_ask_again", resourceCulture);
-            }
-        }
-        
-        internal static string Yes {
-            get {
-                return ResourceManager.GetString("Yes", resourceCulture);
-            }
-        }
-        
-        internal static string No {
-            get {
-                return ResourceManager.GetString("No", resourceCulture);
-            }
-        }
-        
-        internal static string Templates {
-            get {
-                return ResourceManager.GetString("Templates", resourceCulture);
-            }
-        }
-        
-        internal static string Pictures {
-            get {
-                return ResourceManager.GetString("Pictures", resourceCulture);
-            }
-        }
-        
-        internal static string Save_as_template {
-            get {
-                return ResourceManager.GetString("Save_as_template", resourceCulture);
-            }
-        }
-        
-        internal static string Template_folder_ {
-            get {
-                return ResourceManager.GetString("Template_folder_", resourceCulture);
-            }
-        }
-        
-        internal static string File_name_ {
-            get {
-                return ResourceManager.GetString("File_name_", resourceCulture);
-            }
-        }
-        
-        internal static string Please_enter_a_file_name_ {
-            get {
-                return ResourceManager.GetString("Please_enter_a_file_name_", resourceCulture);
-            }
-        }
-        
-        internal static string The_file_already_exists__Do_you_want_to_overwrite_it_ {
-            get {
-                return ResourceManager.GetString("The_file_already_exists__Do_you_want_to_overwrite_it_", resourceCulture);
-            }
-        }
-        
-        internal static string Add_shapes_to_master {
-            get {
-                return ResourceManager.GetString("Add_shapes_to_master", resourceCulture);
-            }
-        }
-        
-        internal static string Shapes_master_ {
-            get {
-                return ResourceManager.GetString("Shapes_master_", resourceCulture);
-            }
-        }
-        
-        internal static string Name_ {
-            get {
-                return ResourceManager.GetString("Name_", resourceCulture);
-            }
-        }
-        
-        internal static string Add {
-            get {
-                return ResourceManager.GetString("Add", resourceCulture);
-            }
-        }
-        
-        internal static string Please_enter_a_name_for_the_shapes_ {
-            get {
-                return ResourceManager.GetString("Please_enter_a_name_for_the_shapes_", resourceCulture);
-            }
-        }
-        
-        internal static string Please_select_the_shapes_to_add_first_ {
-            get {
-                return ResourceManager.GetString("Please_select_the_shapes_to_add_first_", resourceCulture);
-            }
-        }
-        
-        internal static string The_shapes_have_been_added_to_the_master_ {
-            get {
-                return ResourceManager.GetString("The_shapes_have_been_added_to_the_master_", resourceCulture);
-            }
-        }
-        
-        internal static string EveryStockPhoto_search {
-            get {
-                return ResourceManager.GetString("EveryStockPhoto_search", resourceCulture);
-            }
-        }
-        
-        internal static string Keyword_ {
-            get {
-                return ResourceManager.GetString("Keyword_", resourceCulture);
-            }
-        }
-        
-        internal static string Search {
-            get {
-                return ResourceManager.GetString("Search", resourceCulture);
-            }
-        }
-        
-        internal static string Please_enter_a_keyword_ {
-            get {
-                return ResourceManager.GetString("Please_enter_a_keyword_", resourceCulture);
-            }
-        }
-        
-        internal static string Network_access {
-            get {
-                return ResourceManager.GetString("Network_access", resourceCulture);
-            }
-        }
-        
-        internal static string Please_enter_your_credentials_for_ {
-            get {
-                return ResourceManager.GetString("Please_enter_your_credentials_for_", resourceCulture);
-            }
-        }
-        
-        internal static string User_name_ {
-            get {
-                return ResourceManager.GetString("User_name_", resourceCulture);
-            }
-        }
-        
-        internal static string Domain_ {
-            get {
-                return ResourceManager.GetString("Domain_", resourceCulture);
-            }
-        }
-        
-        internal static string Password_ {
-            get {
-                return ResourceManager.GetString("Password_", resourceCulture);
-            }
-        }
-        
-        internal static string Activation {
-            get {
-                return ResourceManager.GetString("Activation", resourceCulture);
-            }
-        }
-        
-        internal static string Registration_name_ {
-            get {
-                return ResourceManager.GetString("Registration_name_", resourceCulture);
-            }
-        }
-        
-        internal static string License_key_ {
-            get {
-                return ResourceManager.GetString("License_key_", resourceCulture);
-            }
-        }
-        
-        internal static string Activate {
-            get {
-                return ResourceManager.GetString("Activate", resourceCulture);
-            }
-        }
-        
-        internal static string Please_enter_your_registration_name_and_license_key_ {
-            get {
-                return ResourceManager.GetString("Please_enter_your_registration_name_and_license_key_", resourceCulture);
-            }
-        }
-        
-        internal static string The_add_in_has_been_activated_ {
-            get {
-                return ResourceManager.GetString("The_add_in_has_been_activated_", resourceCulture);
-            }
-        }
-        
-        internal static string Activation_data_is_missing_ {
-            get {
-                return ResourceManager.GetString("Activation_data_is_missing_", resourceCulture);
-            }
-        }
-        
-        internal static string The_activation_was_refused_ {
-            get {
-                return ResourceManager.GetString("The_activation_was_refused_", resourceCulture);
-            }
-        }
-        
-        internal static string The_key_is_not_valid_for_this_name_ {
-            get {
-                return ResourceManager.GetString("The_key_is_not_valid_for_this_name_", resourceCulture);
-            }
-        }
+        internal static string Author__ { get { return ResourceManager.GetString("Author__", resourceCulture); } }
+        internal static string Could_not_copy_file_ { get { return ResourceManager.GetString("Could_not_copy_file_", resourceCulture); } }
+        internal static string Could_not_reach_ { get { return ResourceManager.GetString("Could_not_reach_", resourceCulture); } }
+        internal static string Created__ { get { return ResourceManager.GetString("Created__", resourceCulture); } }
+        internal static string Current__ { get { return ResourceManager.GetString("Current__", resourceCulture); } }
+        internal static string Current__none { get { return ResourceManager.GetString("Current__none", resourceCulture); } }
+        internal static string Do_you_want_to_save_overwrite_the_following_file_ { get { return ResourceManager.GetString("Do_you_want_to_save_overwrite_the_following_file_", resourceCulture); } }
+        internal static string Do_you_want_to_use_the_color_scheme_of_the_original_shapes_ { get { return ResourceManager.GetString("Do_you_want_to_use_the_color_scheme_of_the_original_shapes_", resourceCulture); } }
+        internal static string Either_your_master_does_not_contain_shapes_or_there_is_no_shape_named_with_the_given_filter_keyword_ { get { return ResourceManager.GetString("Either_your_master_does_not_contain_shapes_or_there_is_no_shape_named_with_the_given_filter_keyword_", resourceCulture); } }
+        internal static string Either_your_picture_path_does_not_contain_pictures_or_there_is_no_picture_named_with_the_given_filter_keyword_ { get { return ResourceManager.GetString("Either_your_picture_path_does_not_contain_pictures_or_there_is_no_picture_named_with_the_given_filter_keyword_", resourceCulture); } }
+        internal static string Error_ { get { return ResourceManager.GetString("Error_", resourceCulture); } }
+        internal static string Export_completed { get { return ResourceManager.GetString("Export_completed", resourceCulture); } }
+        internal static string Export_settings { get { return ResourceManager.GetString("Export_settings", resourceCulture); } }
+        internal static string Import { get { return ResourceManager.GetString("Import", resourceCulture); } }
+        internal static string Import_color_scheme { get { return ResourceManager.GetString("Import_color_scheme", resourceCulture); } }
+        internal static string Import_completed { get { return ResourceManager.GetString("Import_completed", resourceCulture); } }
+        internal static string Last_edit__ { get { return ResourceManager.GetString("Last_edit__", resourceCulture); } }
+        internal static string No_pictures_found_ { get { return ResourceManager.GetString("No_pictures_found_", resourceCulture); } }
+        internal static string No_shapes_found_ { get { return ResourceManager.GetString("No_shapes_found_", resourceCulture); } }
+        internal static string One_or_more_slides_of_your_master_don_t_have_the_right_format_ { get { return ResourceManager.GetString("One_or_more_slides_of_your_master_don_t_have_the_right_format_", resourceCulture); } }
+        internal static string Please_define_in_the_following_form_ { get { return ResourceManager.GetString("Please_define_in_the_following_form_", resourceCulture); } }
+        internal static string Please_select_a_PowerPoint_file_as_Shapes_Master_file_ { get { return ResourceManager.GetString("Please_select_a_PowerPoint_file_as_Shapes_Master_file_", resourceCulture); } }
+        internal static string Please_select_a_picture_first_ { get { return ResourceManager.GetString("Please_select_a_picture_first_", resourceCulture); } }
+        internal static string Please_select_only_one_picture_to_extract_it_to_a_file_ { get { return ResourceManager.GetString("Please_select_only_one_picture_to_extract_it_to_a_file_", resourceCulture); } }
+        internal static string Save { get { return ResourceManager.GetString("Save", resourceCulture); } }
+        internal static string Save_picture { get { return ResourceManager.GetString("Save_picture", resourceCulture); } }
+        internal static string Select_the_config_file_you_want_to_import_in_the_following_form_ { get { return ResourceManager.GetString("Select_the_config_file_you_want_to_import_in_the_following_form_", resourceCulture); } }
+        internal static string Select_the_path_where_to_save_the_ShapesMaster_file_ { get { return ResourceManager.GetString("Select_the_path_where_to_save_the_ShapesMaster_file_", resourceCulture); } }
+        internal static string Successed { get { return ResourceManager.GetString("Successed", resourceCulture); } }
+        internal static string The_active_presentation_is_not_included_in_your_templates_path__Do_you_want_to_save_the_active_presentation_as_template_ { get { return ResourceManager.GetString("The_active_presentation_is_not_included_in_your_templates_path__Do_you_want_to_save_the_active_presentation_as_template_", resourceCulture); } }
+        internal static string The_directory_you_have_choosen_is_not_available_ { get { return ResourceManager.GetString("The_directory_you_have_choosen_is_not_available_", resourceCulture); } }
+        internal static string The_file_you_have_choosen_does_not_exists_ { get { return ResourceManager.GetString("The_file_you_have_choosen_does_not_exists_", resourceCulture); } }
+        internal static string The_settings_have_been_exported_ { get { return ResourceManager.GetString("The_settings_have_been_exported_", resourceCulture); } }
+        internal static string The_settings_have_been_imported_ { get { return ResourceManager.GetString("The_settings_have_been_imported_", resourceCulture); } }
+        internal static string There_are_no_picture_paths_set_ { get { return ResourceManager.GetString("There_are_no_picture_paths_set_", resourceCulture); } }
+        internal static string There_has_been_a_problem_while_exporting_the_settings__ { get { return ResourceManager.GetString("There_has_been_a_problem_while_exporting_the_settings__", resourceCulture); } }
+        internal static string There_is_a_problem_with_the_selected_file__Could_not_import_ { get { return ResourceManager.GetString("There_is_a_problem_with_the_selected_file__Could_not_import_", resourceCulture); } }
+        internal static string There_is_no_shapes_master_set_ { get { return ResourceManager.GetString("There_is_no_shapes_master_set_", resourceCulture); } }
+        internal static string There_is_no_template_path_set_ { get { return ResourceManager.GetString("There_is_no_template_path_set_", resourceCulture); } }
+        internal static string This_function_is_only_available_for_shapes_that_include_pictures_only_ { get { return ResourceManager.GetString("This_function_is_only_available_for_shapes_that_include_pictures_only_", resourceCulture); } }
+        internal static string Title__ { get { return ResourceManager.GetString("Title__", resourceCulture); } }
+        internal static string Update_Check { get { return ResourceManager.GetString("Update_Check", resourceCulture); } }
+        internal static string Update_New_version { get { return ResourceManager.GetString("Update_New_version", resourceCulture); } }
+        internal static string Update_OpenWeb { get { return ResourceManager.GetString("Update_OpenWeb", resourceCulture); } }
+        internal static string Update_VersionAvailable { get { return ResourceManager.GetString("Update_VersionAvailable", resourceCulture); } }
+        internal static string Update_VersionNotAvailable { get { return ResourceManager.GetString("Update_VersionNotAvailable", resourceCulture); } }
+        internal static string Update_Your_version { get { return ResourceManager.GetString("Update_Your_version", resourceCulture); } }
+        internal static string Warning_ { get { return ResourceManager.GetString("Warning_", resourceCulture); } }
+        internal static string Will_skip_this_folder_ { get { return ResourceManager.GetString("Will_skip_this_folder_", resourceCulture); } }
+        internal static string Wrong_file_format { get { return ResourceManager.GetString("Wrong_file_format", resourceCulture); } }
+        internal static string You_did_not_activate_the_Aphrodite_AddIn_yet__Please_activate_in_the_following_form_ { get { return ResourceManager.GetString("You_did_not_activate_the_Aphrodite_AddIn_yet__Please_activate_in_the_following_form_", resourceCulture); } }
+        internal static string _Please_check_if_you_have_the_rights_to_copy_pictures_from_your_picture_path_ { get { return ResourceManager.GetString("_Please_check_if_you_have_the_rights_to_copy_pictures_from_your_picture_path_", resourceCulture); } }
+        internal static string _successfully_deleted_ { get { return ResourceManager.GetString("_successfully_deleted_", resourceCulture); } }
+        internal static string _to_temp_directory__This_may_cause_performance_problems_ { get { return ResourceManager.GetString("_to_temp_directory__This_may_cause_performance_problems_", resourceCulture); } }
+        internal static string Loading___ { get { return ResourceManager.GetString("Loading___", resourceCulture); } }
+        internal static string About { get { return ResourceManager.GetString("About", resourceCulture); } }
+        internal static string Version_ { get { return ResourceManager.GetString("Version_", resourceCulture); } }
+        internal static string OK { get { return ResourceManager.GetString("OK", resourceCulture); } }
+        internal static string Cancel { get { return ResourceManager.GetString("Cancel", resourceCulture); } }
+        internal static string Picture_filter { get { return ResourceManager.GetString("Picture_filter", resourceCulture); } }
+        internal static string Standard_folders { get { return ResourceManager.GetString("Standard_folders", resourceCulture); } }
+        internal static string Create_standard_folders_ { get { return ResourceManager.GetString("Create_standard_folders_", resourceCulture); } }
+        internal static string Don_t_ask_again { get { return ResourceManager.GetString("Don_t_ask_again", resourceCulture); } }
+        internal static string Yes { get { return ResourceManager.GetString("Yes", resourceCulture); } }
+        internal static string No { get { return ResourceManager.GetString("No", resourceCulture); } }
+        internal static string Templates { get { return ResourceManager.GetString("Templates", resourceCulture); } }
+        internal static string Pictures { get { return ResourceManager.GetString("Pictures", resourceCulture); } }
+        internal static string Save_as_template { get { return ResourceManager.GetString("Save_as_template", resourceCulture); } }
+        internal static string Template_folder_ { get { return ResourceManager.GetString("Template_folder_", resourceCulture); } }
+        internal static string File_name_ { get { return ResourceManager.GetString("File_name_", resourceCulture); } }
+        internal static string Please_enter_a_file_name_ { get { return ResourceManager.GetString("Please_enter_a_file_name_", resourceCulture); } }
+        internal static string The_file_already_exists__Do_you_want_to_overwrite_it_ { get { return ResourceManager.GetString("The_file_already_exists__Do_you_want_to_overwrite_it_", resourceCulture); } }
+        internal static string Add_shapes_to_master { get { return ResourceManager.GetString("Add_shapes_to_master", resourceCulture); } }
+        internal static string Shapes_master_ { get { return ResourceManager.GetString("Shapes_master_", resourceCulture); } }
+        internal static string Name_ { get { return ResourceManager.GetString("Name_", resourceCulture); } }
+        internal static string Add { get { return ResourceManager.GetString("Add", resourceCulture); } }
+        internal static string Please_enter_a_name_for_the_shapes_ { get { return ResourceManager.GetString("Please_enter_a_name_for_the_shapes_", resourceCulture); } }
+        internal static string Please_select_the_shapes_to_add_first_ { get { return ResourceManager.GetString("Please_select_the_shapes_to_add_first_", resourceCulture); } }
+        internal static string The_shapes_have_been_added_to_the_master_ { get { return ResourceManager.GetString("The_shapes_have_been_added_to_the_master_", resourceCulture); } }
+        internal static string EveryStockPhoto_search { get { return ResourceManager.GetString("EveryStockPhoto_search", resourceCulture); } }
+        internal static string Keyword_ { get { return ResourceManager.GetString("Keyword_", resourceCulture); } }
+        internal static string Search { get { return ResourceManager.GetString("Search", resourceCulture); } }
+        internal static string Please_enter_a_keyword_ { get { return ResourceManager.GetString("Please_enter_a_keyword_", resourceCulture); } }
+        internal static string Network_access { get { return ResourceManager.GetString("Network_access", resourceCulture); } }
+        internal static string Please_enter_your_credentials_for_ { get { return ResourceManager.GetString("Please_enter_your_credentials_for_", resourceCulture); } }
+        internal static string User_name_ { get { return ResourceManager.GetString("User_name_", resourceCulture); } }
+        internal static string Domain_ { get { return ResourceManager.GetString("Domain_", resourceCulture); } }
+        internal static string Password_ { get { return ResourceManager.GetString("Password_", resourceCulture); } }
+        internal static string Activation { get { return ResourceManager.GetString("Activation", resourceCulture); } }
+        internal static string Registration_name_ { get { return ResourceManager.GetString("Registration_name_", resourceCulture); } }
+        internal static string License_key_ { get { return ResourceManager.GetString("License_key_", resourceCulture); } }
+        internal static string Activate { get { return ResourceManager.GetString("Activate", resourceCulture); } }
+        internal static string Please_enter_your_registration_name_and_license_key_ { get { return ResourceManager.GetString("Please_enter_your_registration_name_and_license_key_", resourceCulture); } }
+        internal static string The_add_in_has_been_activated_ { get { return ResourceManager.GetString("The_add_in_has_been_activated_", resourceCulture); } }
+        internal static string Activation_data_is_missing_ { get { return ResourceManager.GetString("Activation_data_is_missing_", resourceCulture); } }
+        internal static string The_activation_was_refused_ { get { return ResourceManager.GetString("The_activation_was_refused_", resourceCulture); } }
+        internal static string The_key_is_not_valid_for_this_name_ { get { return ResourceManager.GetString("The_key_is_not_valid_for_this_name_", resourceCulture); } }
     }
 }

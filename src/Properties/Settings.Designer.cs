@@ -20,195 +20,67 @@ namespace elneRa.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string customerName {
-            get {
-                return ((string)(this["customerName"]));
-            }
-            set {
-                this["customerName"] = value;
-            }
-        }
+        public string customerName { get { return ((string)(this["customerName"])); } set { this["customerName"] = value; } }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("false")]
-        public string validLicense {
-            get {
-                return ((string)(this["validLicense"]));
-            }
-            set {
-                this["validLicense"] = value;
-            }
-        }
+        public string validLicense { get { return ((string)(this["validLicense"])); } set { this["validLicense"] = value; } }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
-        public bool AskForStandardFolders {
-            get {
-                return ((bool)(this["AskForStandardFolders"]));
-            }
-            set {
-                this["AskForStandardFolders"] = value;
-            }
-        }
+        public bool AskForStandardFolders { get { return ((bool)(this["AskForStandardFolders"])); } set { this["AskForStandardFolders"] = value; } }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string picPaths {
-            get {
-                return ((string)(this["picPaths"]));
-            }
-            set {
-                this["picPaths"] = value;
-            }
-        }
+        public string picPaths { get { return ((string)(this["picPaths"])); } set { this["picPaths"] = value; } }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string templatePath {
-            get {
-                return ((string)(this["templatePath"]));
-            }
-            set {
-                this["templatePath"] = value;
-            }
-        }
+        public string templatePath { get { return ((string)(this["templatePath"])); } set { this["templatePath"] = value; } }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
-        public bool UpdateCheckOnStartup {
-            get {
-                return ((bool)(this["UpdateCheckOnStartup"]));
-            }
-            set {
-                this["UpdateCheckOnStartup"] = value;
-            }
-        }
+        public bool UpdateCheckOnStartup { get { return ((bool)(this["UpdateCheckOnStartup"])); } set { this["UpdateCheckOnStartup"] = value; } }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string activationKey {
-            get {
-                return ((string)(this["activationKey"]));
-            }
-            set {
-                this["activationKey"] = value;
-            }
-        }
+        public string activationKey { get { return ((string)(this["activationKey"])); } set { this["activationKey"] = value; } }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string activationHardwareId {
-            get {
-                return ((string)(this["activationHardwareId"]));
-            }
-            set {
-                this["activationHardwareId"] = value;
-            }
-        }
+        public string activationHardwareId { get { return ((string)(this["activationHardwareId"])); } set { this["activationHardwareId"] = value; } }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string LicenseKey {
-            get {
-                return ((string)(this["LicenseKey"]));
-            }
-            set {
-                this["LicenseKey"] = value;
-            }
-        }
+        public string LicenseKey { get { return ((string)(this["LicenseKey"])); } set { this["LicenseKey"] = value; } }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string pictureFilter {
-            get {
-                return ((string)(this["pictureFilter"]));
-            }
-            set {
-                this["pictureFilter"] = value;
-            }
-        }
+        public string pictureFilter { get { return ((string)(this["pictureFilter"])); } set { this["pictureFilter"] = value; } }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string shapeFilter {
-            get {
-                return ((string)(this["shapeFilter"]));
-            }
-            set {
-                this["shapeFilter"] = value;
-            }
-        }
+        public string shapeFilter { get { return ((string)(this["shapeFilter"])); } set { this["shapeFilter"] = value; } }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string shapesMaster {
-            get {
-                return ((string)(this["shapesMaster"]));
-            }
-            set {
-                this["shapesMaster"] = value;
-            }
-        }
+        public string shapesMaster { get { return ((string)(this["shapesMaster"])); } set { this["shapesMaster"] = value; } }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string netUserName {
-            get {
-                return ((string)(this["netUserName"]));
-            }
-            set {
-                this["netUserName"] = value;
-            }
-        }
+        public string netUserName { get { return ((string)(this["netUserName"])); } set { this["netUserName"] = value; } }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string netDomain {
-            get {
-                return ((string)(this["netDomain"]));
-            }
-            set {
-                this["netDomain"] = value;
-            }
-        }
+        public string netDomain { get { return ((string)(this["netDomain"])); } set { this["netDomain"] = value; } }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string netPass {
-            get {
-                return ((string)(this["netPass"]));
-            }
-            set {
-                this["netPass"] = value;
-            }
-        }
+        public string netPass { get { return ((string)(this["netPass"])); } set { this["netPass"] = value; } }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string template {
-            get {
-                return ((string)(this["template"]));
-            }
-            set {
-                this["template"] = value;
-            }
-        }
+        public string template { get { return ((string)(this["template"])); } set { this["template"] = value; } }
     }
 }

@@ -30,26 +30,17 @@ namespace elneRa.customsettings
             this.buttonYes = new System.Windows.Forms.Button();
             this.buttonNo = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            // 
-            // labelQuestion
-            // 
             this.labelQuestion.Location = new System.Drawing.Point(12, 12);
             this.labelQuestion.Name = "labelQuestion";
             this.labelQuestion.Size = new System.Drawing.Size(356, 45);
             this.labelQuestion.TabIndex = 0;
             this.labelQuestion.Text = global::elneRa.Properties.Resources.Create_standard_folders_;
-            // 
-            // checkBoxDontAskAgain
-            // 
             this.checkBoxDontAskAgain.Location = new System.Drawing.Point(12, 62);
             this.checkBoxDontAskAgain.Name = "checkBoxDontAskAgain";
             this.checkBoxDontAskAgain.Size = new System.Drawing.Size(200, 20);
             this.checkBoxDontAskAgain.TabIndex = 1;
             this.checkBoxDontAskAgain.Text = global::elneRa.Properties.Resources.Don_t_ask_again;
             this.checkBoxDontAskAgain.UseVisualStyleBackColor = true;
-            // 
-            // buttonYes
-            // 
             this.buttonYes.Click += new System.EventHandler(this.ButtonYesClick);
             this.buttonYes.Location = new System.Drawing.Point(212, 88);
             this.buttonYes.Name = "buttonYes";
@@ -57,9 +48,6 @@ namespace elneRa.customsettings
             this.buttonYes.TabIndex = 2;
             this.buttonYes.Text = global::elneRa.Properties.Resources.Yes;
             this.buttonYes.UseVisualStyleBackColor = true;
-            // 
-            // buttonNo
-            // 
             this.buttonNo.Click += new System.EventHandler(this.ButtonNoClick);
             this.buttonNo.Location = new System.Drawing.Point(293, 88);
             this.buttonNo.Name = "buttonNo";
@@ -67,9 +55,6 @@ namespace elneRa.customsettings
             this.buttonNo.TabIndex = 3;
             this.buttonNo.Text = global::elneRa.Properties.Resources.No;
             this.buttonNo.UseVisualStyleBackColor = true;
-            // 
-            // FormCreateStandardFolders
-            // 
             this.AcceptButton = this.buttonYes;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.buttonNo;

@@ -31,39 +31,24 @@ namespace WinFormsAppCS
             this.textBoxKey = new System.Windows.Forms.TextBox();
             this.buttonActivate = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            // 
-            // labelName
-            // 
             this.labelName.Location = new System.Drawing.Point(12, 15);
             this.labelName.Name = "labelName";
             this.labelName.Size = new System.Drawing.Size(110, 20);
             this.labelName.TabIndex = 0;
             this.labelName.Text = global::elneRa.Properties.Resources.Registration_name_;
-            // 
-            // textBoxName
-            // 
             this.textBoxName.Location = new System.Drawing.Point(128, 12);
             this.textBoxName.Name = "textBoxName";
             this.textBoxName.Size = new System.Drawing.Size(240, 20);
             this.textBoxName.TabIndex = 1;
-            // 
-            // labelKey
-            // 
             this.labelKey.Location = new System.Drawing.Point(12, 42);
             this.labelKey.Name = "labelKey";
             this.labelKey.Size = new System.Drawing.Size(110, 20);
             this.labelKey.TabIndex = 2;
             this.labelKey.Text = global::elneRa.Properties.Resources.License_key_;
-            // 
-            // textBoxKey
-            // 
             this.textBoxKey.Location = new System.Drawing.Point(128, 39);
             this.textBoxKey.Name = "textBoxKey";
             this.textBoxKey.Size = new System.Drawing.Size(240, 20);
             this.textBoxKey.TabIndex = 3;
-            // 
-            // buttonActivate
-            // 
             this.buttonActivate.Click += new System.EventHandler(this.ButtonActivateClick);
             this.buttonActivate.Location = new System.Drawing.Point(293, 68);
             this.buttonActivate.Name = "buttonActivate";
@@ -71,9 +56,6 @@ namespace WinFormsAppCS
             this.buttonActivate.TabIndex = 4;
             this.buttonActivate.Text = global::elneRa.Properties.Resources.Activate;
             this.buttonActivate.UseVisualStyleBackColor = true;
-            // 
-            // MainForm
-            // 
             this.AcceptButton = this.buttonActivate;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(380, 100);

@@ -36,70 +36,43 @@ namespace elneRa.special
             this.buttonOK = new System.Windows.Forms.Button();
             this.buttonCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            // 
-            // labelInfo
-            // 
             this.labelInfo.Location = new System.Drawing.Point(12, 12);
             this.labelInfo.Name = "labelInfo";
             this.labelInfo.Size = new System.Drawing.Size(356, 20);
             this.labelInfo.TabIndex = 0;
             this.labelInfo.Text = global::elneRa.Properties.Resources.Please_enter_your_credentials_for_;
-            // 
-            // labelPath
-            // 
             this.labelPath.Location = new System.Drawing.Point(12, 32);
             this.labelPath.Name = "labelPath";
             this.labelPath.Size = new System.Drawing.Size(356, 20);
             this.labelPath.TabIndex = 1;
-            // 
-            // labelUserName
-            // 
             this.labelUserName.Location = new System.Drawing.Point(12, 59);
             this.labelUserName.Name = "labelUserName";
             this.labelUserName.Size = new System.Drawing.Size(100, 20);
             this.labelUserName.TabIndex = 2;
             this.labelUserName.Text = global::elneRa.Properties.Resources.User_name_;
-            // 
-            // textBoxUserName
-            // 
             this.textBoxUserName.Location = new System.Drawing.Point(118, 56);
             this.textBoxUserName.Name = "textBoxUserName";
             this.textBoxUserName.Size = new System.Drawing.Size(250, 20);
             this.textBoxUserName.TabIndex = 3;
-            // 
-            // labelDomain
-            // 
             this.labelDomain.Location = new System.Drawing.Point(12, 85);
             this.labelDomain.Name = "labelDomain";
             this.labelDomain.Size = new System.Drawing.Size(100, 20);
             this.labelDomain.TabIndex = 4;
             this.labelDomain.Text = global::elneRa.Properties.Resources.Domain_;
-            // 
-            // textBoxDomain
-            // 
             this.textBoxDomain.Location = new System.Drawing.Point(118, 82);
             this.textBoxDomain.Name = "textBoxDomain";
             this.textBoxDomain.Size = new System.Drawing.Size(250, 20);
             this.textBoxDomain.TabIndex = 5;
-            // 
-            // labelPassword
-            // 
             this.labelPassword.Location = new System.Drawing.Point(12, 111);
             this.labelPassword.Name = "labelPassword";
             this.labelPassword.Size = new System.Drawing.Size(100, 20);
             this.labelPassword.TabIndex = 6;
             this.labelPassword.Text = global::elneRa.Properties.Resources.Password_;
-            // 
-            // textBoxPassword
-            // 
             this.textBoxPassword.Location = new System.Drawing.Point(118, 108);
             this.textBoxPassword.Name = "textBoxPassword";
             this.textBoxPassword.Size = new System.Drawing.Size(250, 20);
             this.textBoxPassword.TabIndex = 7;
             this.textBoxPassword.UseSystemPasswordChar = true;
-            // 
-            // buttonOK
-            // 
             this.buttonOK.Click += new System.EventHandler(this.ButtonOkClick);
             this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOK.Location = new System.Drawing.Point(212, 132);
@@ -108,9 +81,6 @@ namespace elneRa.special
             this.buttonOK.TabIndex = 8;
             this.buttonOK.Text = global::elneRa.Properties.Resources.OK;
             this.buttonOK.UseVisualStyleBackColor = true;
-            // 
-            // buttonCancel
-            // 
             this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.buttonCancel.Location = new System.Drawing.Point(293, 132);
             this.buttonCancel.Name = "buttonCancel";
@@ -118,9 +88,6 @@ namespace elneRa.special
             this.buttonCancel.TabIndex = 9;
             this.buttonCancel.Text = global::elneRa.Properties.Resources.Cancel;
             this.buttonCancel.UseVisualStyleBackColor = true;
-            // 
-            // FormGetUserData
-            // 
             this.AcceptButton = this.buttonOK;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.buttonCancel;

@@ -19,7 +19,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     public enum PpSaveAsFileType
     {
         ppSaveAsDefault = 11,
-        ppSaveAsOpenXMLPresentation = 24,
         ppSaveAsOpenXMLTemplate = 26
     }
 
@@ -51,7 +50,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         }
     }
 
-    public class Presentations : IEnumerable<Presentation>
+    public class Presentations
     {
         private readonly Application application;
         private readonly List<Presentation> open = new List<Presentation>();
@@ -60,11 +59,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         internal Presentations(Application application)
         {
             this.application = application;
-        }
-
-        public int Count
-        {
-            get { return this.open.Count; }
         }
 
         public Presentation Open(string fileName, MsoTriState readOnly = MsoTriState.msoFalse, MsoTriState untitled = MsoTriState.msoFalse, MsoTriState withWindow = MsoTriState.msoTrue)
@@ -104,16 +98,6 @@ namespace Microsoft.Office.Interop.PowerPoint
 
             return presentation;
         }
-
-        public IEnumerator<Presentation> GetEnumerator()
-        {
-            return this.open.ToList().GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return this.GetEnumerator();
-        }
     }
 
     public class Presentation
@@ -150,11 +134,6 @@ namespace Microsoft.Office.Interop.PowerPoint
 
         /// <summary>The file's full path, or "PresentationN" while it is untitled.</summary>
         public string FullName { get; private set; }
-
-        public string Name
-        {
-            get { return System.IO.Path.GetFileName(this.FullName); }
-        }
 
         /// <summary>The folder of the file, empty while it is untitled.</summary>
         public string Path

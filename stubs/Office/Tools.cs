@@ -196,18 +196,11 @@ namespace Microsoft.Office.Tools.Ribbon
         public RibbonControl()
         {
             this.Visible = true;
-            this.Enabled = true;
         }
 
         public string Label { get; set; }
 
         public bool Visible { get; set; }
-
-        public bool Enabled { get; set; }
-
-        public string ScreenTip { get; set; }
-
-        public Image Image { get; set; }
 
         protected void Raise(RibbonControlEventHandler handler)
         {
