@@ -100,12 +100,6 @@ namespace Microsoft.Office.Tools.Ribbon
 
     public class RibbonControlEventArgs : EventArgs
     {
-        internal RibbonControlEventArgs(RibbonControl control)
-        {
-            this.Control = control;
-        }
-
-        public RibbonControl Control { get; private set; }
     }
 
     public class RibbonUIEventArgs : EventArgs
@@ -137,11 +131,7 @@ namespace Microsoft.Office.Tools.Ribbon
         public RibbonDropDownItem CreateRibbonDropDownItem() { return new RibbonDropDownItem(); }
     }
 
-    public interface IRibbonExtension
-    {
-    }
-
-    public class RibbonBase : Component, IRibbonExtension
+    public class RibbonBase : Component
     {
         protected RibbonBase(RibbonFactory factory)
         {
@@ -206,7 +196,7 @@ namespace Microsoft.Office.Tools.Ribbon
         {
             if (handler != null)
             {
-                handler(this, new RibbonControlEventArgs(this));
+                handler(this, new RibbonControlEventArgs());
             }
         }
     }

@@ -32,9 +32,10 @@ namespace SoftActivate.Licensing
             this.validationData[fieldName] = data;
         }
 
+        /// <summary>The validation data set so far (the caller asks with null for all of it).</summary>
         public object QueryValidationData(string fieldName)
         {
-            return fieldName == null ? this.validationData : this.validationData[fieldName];
+            return this.validationData;
         }
 
         /// <summary>The stand-in has no signing key, so no key is ever valid.</summary>
