@@ -74,7 +74,6 @@ namespace elneRa
                 if (master != null) {
                     master.Close();
                 }
-                Globals.ThisAddIn.Dispose();
             }
         }
     }

@@ -288,14 +288,16 @@ namespace elneRa {
                 // share in RemotePath. A letter not found there returns the input unchanged. Any
                 // failure, such as a missing key or a path shorter than three characters, also
                 // returns it unchanged.
-                var userRoot = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"network");
-                foreach (var driveLetterKey in userRoot.GetSubKeyNames()) {
-                    if (driveLetterKey.Equals(mapPath.Substring(0, 1), StringComparison.CurrentCultureIgnoreCase)) {
-                        var driveNetworkKey = userRoot.OpenSubKey(driveLetterKey);
-                        var uncpath = (string)driveNetworkKey.GetValue("RemotePath");
-                        // Substring(3) drops the "Z:\" prefix, so "Z:\test.txt" with RemotePath
-                        // "\\server\share" gives "\\server\share\test.txt".
-                        return uncpath + '\\' + mapPath.Substring(3);
+                using (var userRoot = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"network")) {
+                    foreach (var driveLetterKey in userRoot.GetSubKeyNames()) {
+                        if (driveLetterKey.Equals(mapPath.Substring(0, 1), StringComparison.CurrentCultureIgnoreCase)) {
+                            using (var driveNetworkKey = userRoot.OpenSubKey(driveLetterKey)) {
+                                var uncpath = (string)driveNetworkKey.GetValue("RemotePath");
+                                // Substring(3) drops the "Z:\" prefix, so "Z:\test.txt" with RemotePath
+                                // "\\server\share" gives "\\server\share\test.txt".
+                                return uncpath + '\\' + mapPath.Substring(3);
+                            }
+                        }
                     }
                 }
                 return mapPath;
@@ -366,7 +368,6 @@ namespace elneRa {
                 var pres = pptApplication.Presentations.Add(Microsoft.Office.Core.MsoTriState.msoFalse);
                 pres.SaveAs(path, Microsoft.Office.Interop.PowerPoint.PpSaveAsFileType.ppSaveAsDefault, Microsoft.Office.Core.MsoTriState.msoTrue);
                 pres.Close();
-                Globals.ThisAddIn.Dispose();
             } catch (Exception ex) {
                 MessageBox.Show(ex.Message, Resources.Error_, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

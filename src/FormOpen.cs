@@ -143,6 +143,12 @@ namespace elneRa
 
 		private void ListView1SelectedIndexChanged(object sender, EventArgs e)
 		{
+			// Reloading the list on Enter clears it and raises this with no item focused.
+			if (this.listView1.FocusedItem == null)
+			{
+				return;
+			}
+
 			// The full path is kept in ToolTipText, and open, preview and delete all act on it.
 			this._strPpDocument = this.listView1.FocusedItem.ToolTipText;
 			this.labelLoadPreview1.Visible = true;
@@ -189,27 +195,41 @@ namespace elneRa
 				Microsoft.Office.Core.MsoTriState.msoTrue, 
 				Microsoft.Office.Core.MsoTriState.msoFalse, 
 				Microsoft.Office.Core.MsoTriState.msoFalse);
-			var cdp = (Microsoft.Office.Core.DocumentProperties)(tplDoc.BuiltInDocumentProperties);
-			var title = cdp["Title"];
-			var author = cdp["Author"];
-			var createDate = cdp["Creation Date"];
-			var changeTime = cdp["Last Save Time"];
-			this.label1.Text = Resources.Title__ + title.Value;
-			this.label2.Text = Resources.Author__ + author.Value;
-			this.label3.Text = Resources.Created__ + createDate.Value;
-			this.label4.Text = Resources.Last_edit__ + changeTime.Value;
-			tplDoc.Close();
-
-			Globals.ThisAddIn.Dispose();
+			try
+			{
+				var cdp = (Microsoft.Office.Core.DocumentProperties)(tplDoc.BuiltInDocumentProperties);
+				var title = cdp["Title"];
+				var author = cdp["Author"];
+				var createDate = cdp["Creation Date"];
+				var changeTime = cdp["Last Save Time"];
+				this.label1.Text = Resources.Title__ + title.Value;
+				this.label2.Text = Resources.Author__ + author.Value;
+				this.label3.Text = Resources.Created__ + createDate.Value;
+				this.label4.Text = Resources.Last_edit__ + changeTime.Value;
+			}
+			finally
+			{
+				tplDoc.Close();
+			}
 		}
 
 		private void Button1Click1(object sender, EventArgs e)
 		{
+			if (this._strPpDocument == null)
+			{
+				return;
+			}
+
 			this.LoadPptTemplate(true);
 		}
 
 		private void ButtonLoadPreviewClick(object sender, EventArgs e)
 		{
+			if (this._strPpDocument == null)
+			{
+				return;
+			}
+
 			this.labelLoadPreview1.Visible = false;
 			this.labelLoadPreview2.Visible = false;
 			this.label6.Visible = false;
@@ -235,10 +255,17 @@ namespace elneRa
 
 				// GetTempFileName creates an empty file; appending ".png" gives a separate path
 				// for the export.
-				var fileName = Path.GetTempFileName() + ".png";
+				var tempFile = Path.GetTempFileName();
+				var fileName = tempFile + ".png";
 
 				item.Export(fileName, "png", 140, 140);
-				this.imageList2.Images.Add(Image.FromFile(fileName));
+				using (var image = Image.FromFile(fileName))
+				{
+					this.imageList2.Images.Add(new Bitmap(image));
+				}
+
+				File.Delete(fileName);
+				File.Delete(tempFile);
 				i++;
 			}
 
@@ -247,7 +274,6 @@ namespace elneRa
 			this.progressBar1.Value = 0;
 
 			tplDoc.Close();
-			Globals.ThisAddIn.Dispose();
 		}
 
 		private void ButtonDeleteClick(object sender, EventArgs e)

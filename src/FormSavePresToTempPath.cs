@@ -60,7 +60,6 @@ namespace elneRa
             try {
                 var format = target.EndsWith(".potx", StringComparison.OrdinalIgnoreCase) ? PpSaveAsFileType.ppSaveAsOpenXMLTemplate : PpSaveAsFileType.ppSaveAsDefault;
                 Globals.ThisAddIn.Application.ActivePresentation.SaveAs(target, format, Microsoft.Office.Core.MsoTriState.msoTrue);
-                Globals.ThisAddIn.Dispose();
                 this.Close();
             } catch (Exception ex) {
                 MessageBox.Show(ex.Message, Resources.Error_, MessageBoxButtons.OK, MessageBoxIcon.Error);

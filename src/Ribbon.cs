@@ -276,10 +276,13 @@ namespace elneRa
                         if (NetworkPathNotReachable(picPath, false))
                         {
                             MessageBox.Show(Resources.Could_not_reach_ + picPath + System.Environment.NewLine + System.Environment.NewLine + Resources.Will_skip_this_folder_, Resources.Warning_, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-
-                            Globals.ThisAddIn.Dispose();
                             continue;
                         }
+                    }
+                    else if (!Directory.Exists(picPath))
+                    {
+                        MessageBox.Show(Resources.Could_not_reach_ + picPath + System.Environment.NewLine + System.Environment.NewLine + Resources.Will_skip_this_folder_, Resources.Warning_, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        continue;
                     }
 
                     feedFrm.progressBar1.Minimum = 0;
@@ -395,8 +398,6 @@ namespace elneRa
 
             feedFrm.Close();
             feedFrm.Dispose();
-
-            Globals.ThisAddIn.Dispose();
         }
 
         private RibbonDropDownItem CreatePicGalleryItem(FileInfo file)
@@ -404,8 +405,9 @@ namespace elneRa
             RibbonDropDownItem item = Globals.Factory.GetRibbonFactory().CreateRibbonDropDownItem();
 
             using (var fs = new System.IO.FileStream(file.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+            using (var image = Bitmap.FromStream(fs))
             {
-                item.Image = Bitmap.FromStream(fs);
+                item.Image = new Bitmap(image);
             }
 
             item.Label = file.Name;
@@ -466,8 +468,6 @@ namespace elneRa
 
                     master.Close();
 
-                    Globals.ThisAddIn.Dispose();
-
                     targetSlide.Select();
 
                 }
@@ -480,7 +480,6 @@ namespace elneRa
                     }
                     catch (Exception)
                     { }
-                    Globals.ThisAddIn.Dispose();
                     return;
                 }
             }
@@ -514,8 +513,6 @@ namespace elneRa
                         if (NetworkPathNotReachable(file, true))
                         {
                             MessageBox.Show(Resources.Could_not_reach_ + file + System.Environment.NewLine + System.Environment.NewLine + Resources.Will_skip_this_folder_);
-
-                            Globals.ThisAddIn.Dispose();
                             continue;
                         }
                         FileInfo file0 = new FileInfo(file);
@@ -562,9 +559,10 @@ namespace elneRa
 
                     if (File.Exists(file))
                     {
+                        Microsoft.Office.Interop.PowerPoint.Presentation master = null;
                         try
                         {
-                            Microsoft.Office.Interop.PowerPoint.Presentation master = Globals.ThisAddIn.Application.Presentations
+                            master = Globals.ThisAddIn.Application.Presentations
                             .Open(file, MsoTriState.msoFalse, MsoTriState.msoFalse, MsoTriState.msoFalse);
 
                             feedFrm.progressBar1.Maximum = master.Slides.Count;
@@ -614,8 +612,6 @@ namespace elneRa
 
                             master.Close();
 
-                            Globals.ThisAddIn.Dispose();
-
                             if (invalidSlideInFile)
                             {
                                 MessageBox.Show(Resources.One_or_more_slides_of_your_master_don_t_have_the_right_format_ + System.Environment.NewLine + System.Environment.NewLine + "Master: " + masterName + System.Environment.NewLine + "Invalid slides: " + wrongSlides, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -624,6 +620,10 @@ namespace elneRa
                         catch (Exception ex)
                         {
                             MessageBox.Show(ex.Message);
+                            if (master != null)
+                            {
+                                master.Close();
+                            }
                         }
                     }
                 }
@@ -735,7 +735,13 @@ namespace elneRa
                 master.Slides[i + 1].Export(tempFileAndPath, "PNG", 150, 112);
             }
 
-            Image feedImg = Image.FromFile(tempFileAndPath);
+            Image feedImg;
+            using (Image exported = Image.FromFile(tempFileAndPath))
+            {
+                feedImg = new Bitmap(exported);
+            }
+
+            File.Delete(tempFileAndPath);
 
             item.Image = feedImg;
             item.ScreenTip = originalFullName + "|" + (i + 1);
@@ -996,8 +1002,6 @@ namespace elneRa
 
         private void ButtonDeleteCacheClick(object sender, RibbonControlEventArgs e)
         {
-            Globals.ThisAddIn.Dispose();
-
             shapeBrowser.Dispose();
             picBrowser.Dispose();
 

@@ -35,7 +35,7 @@ namespace elneRa.special
 
                     string version = content.Trim();
                     // Needs at least four dot-separated parts. Fewer throws
-                    // IndexOutOfRangeException, which the catch reports as "no update".
+                    // IndexOutOfRangeException, which the catch reports as an error.
                     string[] tab1 = version.Split('.');
                     string version1 = tab1[0];
                     string version2 = tab1[1];
@@ -82,11 +82,11 @@ namespace elneRa.special
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 if (!startup)
                 {
-                    MessageBox.Show(Resources.Update_VersionNotAvailable, Resources.Update_Check, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(ex.Message, Resources.Update_Check, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }

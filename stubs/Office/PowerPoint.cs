@@ -30,18 +30,38 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// <summary>The host application; the example host or a test creates it and hands it to the add-in.</summary>
     public class Application : IServiceProvider
     {
+        private readonly Presentations presentations;
+        private bool released;
+
         public Application()
         {
-            this.Presentations = new Presentations(this);
+            this.presentations = new Presentations(this);
         }
 
-        public Presentations Presentations { get; private set; }
+        /// <summary>Throws once the add-in has released the application, as a released COM object does.</summary>
+        public Presentations Presentations
+        {
+            get
+            {
+                if (this.released)
+                {
+                    throw new System.Runtime.InteropServices.InvalidComObjectException("COM object that has been separated from its underlying RCW cannot be used.");
+                }
+
+                return this.presentations;
+            }
+        }
 
         public Presentation ActivePresentation { get; internal set; }
 
         public DocumentWindow ActiveWindow
         {
             get { return this.ActivePresentation.Windows[1]; }
+        }
+
+        internal void Release()
+        {
+            this.released = true;
         }
 
         object IServiceProvider.GetService(Type serviceType)

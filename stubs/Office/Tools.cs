@@ -24,6 +24,7 @@ namespace Microsoft.Office.Tools
     {
         private readonly Factory factory;
         private readonly IServiceProvider serviceProvider;
+        private object hostItem;
 
         protected AddInBase(Factory factory, IServiceProvider serviceProvider, string primaryCookie, string identifier)
         {
@@ -54,9 +55,15 @@ namespace Microsoft.Office.Tools
             this.OnShutdown();
         }
 
-        /// <summary>The add-in calls this after its Office calls; the stand-in keeps everything, so the add-in goes on working.</summary>
+        /// <summary>Releases what the add-in holds, as VSTO does when it unloads the add-in: the host item it got from
+        /// <see cref="GetHostItem{T}"/>. Later calls through it throw; VSTO's documentation says not to call this.</summary>
         public void Dispose()
         {
+            var application = this.hostItem as Microsoft.Office.Interop.PowerPoint.Application;
+            if (application != null)
+            {
+                application.Release();
+            }
         }
 
         protected virtual void Initialize()
@@ -87,7 +94,8 @@ namespace Microsoft.Office.Tools
 
         protected T GetHostItem<T>(Type type, string primaryCookie)
         {
-            return (T)this.serviceProvider.GetService(type);
+            this.hostItem = this.serviceProvider.GetService(type);
+            return (T)this.hostItem;
         }
     }
 }

@@ -29,7 +29,7 @@ namespace elneRa.Tests
             Assert.Equal(a + "|" + b, Settings.Default.templatePath);
             Assert.Equal(b, Settings.Default.picPaths);
             Assert.Equal(master + "|" + created, Settings.Default.shapesMaster);
-            Assert.True(File.Exists(created));
+            Assert.Equal(0, Globals.ThisAddIn.Application.Presentations.Open(created).Slides.Count);
         }
 
         [Fact]

@@ -66,6 +66,23 @@ namespace elneRa.Tests
         }
 
         [Fact]
+        public void PreviewAndOpenWaitForAPick()
+        {
+            this.Template("Report.potx", "Quarterly");
+            Settings.Default.templatePath = this.Dir;
+
+            Dialogs(this.Ribbon.button1.PerformClick, form =>
+            {
+                Press("Load preview")(form);
+                Press("Open")(form);
+                this.Pick(form, "Report.potx");
+                Press("Open")(form);
+            });
+
+            Assert.Equal(2, this.App.ActivePresentation.Slides.Count);
+        }
+
+        [Fact]
         public void EditOpensTheFileItselfAndDeleteRemovesIt()
         {
             var report = this.Template("Report.pptx", "Report");

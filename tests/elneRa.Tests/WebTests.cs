@@ -87,14 +87,14 @@ namespace elneRa.Tests
         [InlineData("1.0.0.1", true)]
         [InlineData("0.9.9.9", false)]
         [InlineData("1.0.0.0", false)]
-        [InlineData("1.2.3", false)]
-        [InlineData(null, false)]
-        public void EachVersionPartDecidesAndAMalformedOrMissingPageMeansNoUpdate(string version, bool newer)
+        [InlineData("1.2.3", null)]
+        [InlineData(null, null)]
+        public void EachVersionPartDecidesAndAMalformedOrMissingPageIsAnError(string version, bool? newer)
         {
             var shown = Check(version, () => special.UpdateApi.CheckForUpdates(false)).Single();
 
-            Assert.Equal(newer, shown.StartsWith(Resources.Update_VersionAvailable));
-            Assert.Equal(!newer, shown == Resources.Update_VersionNotAvailable);
+            Assert.Equal(newer == true, shown.StartsWith(Resources.Update_VersionAvailable));
+            Assert.Equal(newer == false, shown == Resources.Update_VersionNotAvailable);
         }
 
         [Fact]
