@@ -271,15 +271,7 @@ namespace elneRa
 
                 foreach (string picPath in picPaths)
                 {
-                    if (picPath.StartsWith(@"\"))
-                    {
-                        if (NetworkPathNotReachable(picPath, false))
-                        {
-                            MessageBox.Show(Resources.Could_not_reach_ + picPath + System.Environment.NewLine + System.Environment.NewLine + Resources.Will_skip_this_folder_, Resources.Warning_, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            continue;
-                        }
-                    }
-                    else if (!Directory.Exists(picPath))
+                    if (picPath.StartsWith(@"\") ? NetworkPathNotReachable(picPath, false) : !Directory.Exists(picPath))
                     {
                         MessageBox.Show(Resources.Could_not_reach_ + picPath + System.Environment.NewLine + System.Environment.NewLine + Resources.Will_skip_this_folder_, Resources.Warning_, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         continue;

@@ -24,7 +24,6 @@ namespace Microsoft.Office.Tools
     {
         private readonly Factory factory;
         private readonly IServiceProvider serviceProvider;
-        private object hostItem;
 
         protected AddInBase(Factory factory, IServiceProvider serviceProvider, string primaryCookie, string identifier)
         {
@@ -59,7 +58,7 @@ namespace Microsoft.Office.Tools
         /// <see cref="GetHostItem{T}"/>. Later calls through it throw; VSTO's documentation says not to call this.</summary>
         public void Dispose()
         {
-            var application = this.hostItem as Microsoft.Office.Interop.PowerPoint.Application;
+            var application = this.serviceProvider.GetService(typeof(Microsoft.Office.Interop.PowerPoint.Application)) as Microsoft.Office.Interop.PowerPoint.Application;
             if (application != null)
             {
                 application.Release();
@@ -94,8 +93,7 @@ namespace Microsoft.Office.Tools
 
         protected T GetHostItem<T>(Type type, string primaryCookie)
         {
-            this.hostItem = this.serviceProvider.GetService(type);
-            return (T)this.hostItem;
+            return (T)this.serviceProvider.GetService(type);
         }
     }
 }
