@@ -287,25 +287,25 @@ namespace elneRa
                     {
                         feedFrm.progressBar1.Value = feedCounter++;
 
-                        string file1;
+                        string pictureFile;
 
                         if (file.StartsWith(@"\"))
                         {
-                            FileInfo file0 = new FileInfo(file);
-                            string filename = file0.Name;
-                            string path = file0.DirectoryName.Remove(0, 2);
+                            FileInfo sourceFile = new FileInfo(file);
+                            string filename = sourceFile.Name;
+                            string path = sourceFile.DirectoryName.Remove(0, 2);
 
-                            FileInfo file2 = new FileInfo(Path.GetTempPath() + "elneRa\\" + path + "\\" + filename);
+                            FileInfo cachedFile = new FileInfo(Path.GetTempPath() + "elneRa\\" + path + "\\" + filename);
 
-                            if (File.Exists(file2.FullName))
+                            if (File.Exists(cachedFile.FullName))
                             {
-                                if (file0.Length != file2.Length)
+                                if (sourceFile.Length != cachedFile.Length)
                                 {
-                                    file1 = special.Caching.CopyImageToTemp(file, file2.FullName);
+                                    pictureFile = special.Caching.CopyImageToTemp(file, cachedFile.FullName);
                                 }
                                 else
                                 {
-                                    file1 = file2.FullName;
+                                    pictureFile = cachedFile.FullName;
                                 }
                             }
                             else
@@ -335,7 +335,7 @@ namespace elneRa
                                         }
                                     }
 
-                                    file1 = special.Caching.CopyImageToTemp(file, file2.FullName);
+                                    pictureFile = special.Caching.CopyImageToTemp(file, cachedFile.FullName);
                                 }
                             }
                         }
@@ -347,12 +347,12 @@ namespace elneRa
                                 continue;
                             }
 
-                            file1 = file;
+                            pictureFile = file;
                         }
 
                         if (Properties.Settings.Default.pictureFilter != string.Empty)
                         {
-                            FileInfo fi = new FileInfo(file1);
+                            FileInfo fi = new FileInfo(pictureFile);
 
                             if (fi.FullName.ToUpperInvariant().Contains(Properties.Settings.Default.pictureFilter.ToUpperInvariant()))
                             {
@@ -361,7 +361,7 @@ namespace elneRa
                         }
                         else
                         {
-                            pictures.Add(CreatePicGalleryItem(new FileInfo(file1)));
+                            pictures.Add(CreatePicGalleryItem(new FileInfo(pictureFile)));
                         }
                     }
                 } // END FOR EACH OF MULTIPLE PIC STOCKS
@@ -507,21 +507,21 @@ namespace elneRa
                             MessageBox.Show(Resources.Could_not_reach_ + file + System.Environment.NewLine + System.Environment.NewLine + Resources.Will_skip_this_folder_);
                             continue;
                         }
-                        FileInfo file0 = new FileInfo(file);
-                        string filename = file0.Name;
-                        string path = file0.DirectoryName.Remove(0, 2);
+                        FileInfo sourceFile = new FileInfo(file);
+                        string filename = sourceFile.Name;
+                        string path = sourceFile.DirectoryName.Remove(0, 2);
 
-                        FileInfo file2 = new FileInfo(Path.GetTempPath() + "elneRa\\" + path + "\\" + filename);
+                        FileInfo cachedFile = new FileInfo(Path.GetTempPath() + "elneRa\\" + path + "\\" + filename);
 
-                        if (File.Exists(file2.FullName))
+                        if (File.Exists(cachedFile.FullName))
                         {
-                            if (file0.Length != file2.Length)
+                            if (sourceFile.Length != cachedFile.Length)
                             {
-                                file = special.Caching.CopyImageToTemp(file, file2.FullName);
+                                file = special.Caching.CopyImageToTemp(file, cachedFile.FullName);
                             }
                             else
                             {
-                                file = file2.FullName;
+                                file = cachedFile.FullName;
                             }
                         }
                         else
@@ -545,7 +545,7 @@ namespace elneRa
                                 }
                             }
 
-                            file = special.Caching.CopyImageToTemp(file, file2.FullName);
+                            file = special.Caching.CopyImageToTemp(file, cachedFile.FullName);
                         }
                     }
 
@@ -665,7 +665,7 @@ namespace elneRa
 
                     try
                     {
-                        special.UNCAccess uNCAccess = new special.UNCAccess(fileInfo.DirectoryName, Properties.Settings.Default.netUserName, Properties.Settings.Default.netDomain, Properties.Settings.Default.netPass);
+                        special.UNCAccess uncAccess = new special.UNCAccess(fileInfo.DirectoryName, Properties.Settings.Default.netUserName, Properties.Settings.Default.netDomain, Properties.Settings.Default.netPass);
                         Properties.Settings.Default.netPass = "";
                         long length = fileInfo.Length;
                         return false;
@@ -690,7 +690,7 @@ namespace elneRa
 
                     try
                     {
-                        special.UNCAccess uNCAccess = new special.UNCAccess(fileOrPath, Properties.Settings.Default.netUserName, Properties.Settings.Default.netDomain, Properties.Settings.Default.netPass);
+                        special.UNCAccess uncAccess = new special.UNCAccess(fileOrPath, Properties.Settings.Default.netUserName, Properties.Settings.Default.netDomain, Properties.Settings.Default.netPass);
                         Properties.Settings.Default.netPass = "";
                         if (Directory.Exists(fileOrPath))
                         {
@@ -837,44 +837,44 @@ namespace elneRa
                         // Iterate the setting elements and update them
                         foreach (var setting in settings)
                         {
-                            foreach (var entry in Properties.Settings.Default.Properties)
+                            foreach (SettingsProperty entry in Properties.Settings.Default.Properties)
                             {
                                 // Match the setting name
-                                if (setting.Attribute("name").Value == ((SettingsProperty)entry).Name)
+                                if (setting.Attribute("name").Value == entry.Name)
                                 {
-                                    if (((SettingsProperty)entry).Name != "AskForStandardFolders" && ((SettingsProperty)entry).Name != "UpdateCheckOnStartup")
+                                    if (entry.Name != "AskForStandardFolders" && entry.Name != "UpdateCheckOnStartup")
                                     {
-                                        Properties.Settings.Default[((SettingsProperty)entry).Name] = setting.Value;
+                                        Properties.Settings.Default[entry.Name] = setting.Value;
                                         Properties.Settings.Default.Save();
                                     }
                                     else
                                     {
-                                        if (((SettingsProperty)entry).Name == "AskForStandardFolders")
+                                        if (entry.Name == "AskForStandardFolders")
                                         {
                                             switch (setting.Value)
                                             {
                                                 case "False":
-                                                    Properties.Settings.Default[((SettingsProperty)entry).Name] = false;
+                                                    Properties.Settings.Default[entry.Name] = false;
                                                     Properties.Settings.Default.Save();
                                                     break;
                                                 case "True":
-                                                    Properties.Settings.Default[((SettingsProperty)entry).Name] = true;
+                                                    Properties.Settings.Default[entry.Name] = true;
                                                     Properties.Settings.Default.Save();
                                                     break;
                                                 default:
                                                     break;
                                             }
                                         }
-                                        else if (((SettingsProperty)entry).Name == "UpdateCheckOnStartup")
+                                        else if (entry.Name == "UpdateCheckOnStartup")
                                         {
                                             switch (setting.Value)
                                             {
                                                 case "False":
-                                                    Properties.Settings.Default[((SettingsProperty)entry).Name] = false;
+                                                    Properties.Settings.Default[entry.Name] = false;
                                                     Properties.Settings.Default.Save();
                                                     break;
                                                 case "True":
-                                                    Properties.Settings.Default[((SettingsProperty)entry).Name] = true;
+                                                    Properties.Settings.Default[entry.Name] = true;
                                                     Properties.Settings.Default.Save();
                                                     break;
                                                 default:
