@@ -13,15 +13,15 @@ namespace elneRa {
         /// <summary>
         /// Class constructor.
         /// </summary>
-        /// <param name="tabIndex">tabConfig index tab_..., one of tabTemplates, tabPictures, tabShapesMaster</param>
-        public FormConfiguration(string tabIndex) {
+        /// <param name="tabName">tabConfig page name, one of tabTemplates, tabPictures, tabShapesMaster</param>
+        public FormConfiguration(string tabName) {
             this.InitializeComponent();
-            // tabIndex is a tab page name, not a number. SelectTab(string) finds the page by its
-            // Name, and null or empty falls back to the templates tab.
-            if (String.IsNullOrEmpty(tabIndex)) {
-                tabIndex = "tabTemplates";
+            // SelectTab(string) finds the page by its Name, and null or empty falls back to the
+            // templates tab.
+            if (String.IsNullOrEmpty(tabName)) {
+                tabName = "tabTemplates";
             }
-            this.tabConfig.SelectTab(tabIndex);
+            this.tabConfig.SelectTab(tabName);
         }
 
         /// <summary>
@@ -163,15 +163,15 @@ namespace elneRa {
                     }
                 }
                 if (!exists) {
-                    var templatePath = Settings.Default.picPaths;
-                    if (templatePath != "") {
-                        templatePath = templatePath + '|' + this.textBoxPicturePaths.Text;
+                    var picPaths = Settings.Default.picPaths;
+                    if (picPaths != "") {
+                        picPaths = picPaths + '|' + this.textBoxPicturePaths.Text;
                     } else {
-                        templatePath = this.textBoxPicturePaths.Text;
+                        picPaths = this.textBoxPicturePaths.Text;
                     }
-                    Settings.Default.picPaths = templatePath;
+                    Settings.Default.picPaths = picPaths;
                     this.checkedListBoxPics.Items.Clear();
-                    this.checkedListBoxPics.Items.AddRange(templatePath.Split('|'));
+                    this.checkedListBoxPics.Items.AddRange(picPaths.Split('|'));
                 }
             } else if (this.textBoxPicturePaths.Text != "" && !System.IO.Directory.Exists(this.textBoxPicturePaths.Text)) {
                 MessageBox.Show(Resources.The_directory_you_have_choosen_is_not_available_, Resources.Error_, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -393,11 +393,11 @@ namespace elneRa {
 
             paths = string.Empty;
             int count = 0;
-            foreach (var picPath in pathsList) {
+            foreach (var masterPath in pathsList) {
                 if (count == 0) {
-                    paths = picPath;
+                    paths = masterPath;
                 } else {
-                    paths = paths + '|' + picPath;
+                    paths = paths + '|' + masterPath;
                 }
                 count++;
             }
