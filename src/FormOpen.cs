@@ -97,16 +97,14 @@ namespace elneRa
 					var _di = new DirectoryInfo(path);
 					foreach (var _fi in _di.GetFiles())
 					{
-						var firstLetter = _fi.Name.ToCharArray();
+						var nameChars = _fi.Name.ToCharArray();
 						// The extension match is exact and case-sensitive, so ".PPTX" is not
 						// listed.
 						if (_fi.Extension == ".potx" || _fi.Extension == ".pot" || _fi.Extension == ".pptx" || _fi.Extension == ".ppt")
 						{
 							// Office lock files begin with '~' and are kept out of the list.
-							if (firstLetter[0] != '~')
+							if (nameChars[0] != '~')
 							{
-								var icon = SystemIcons.WinLogo;
-
 								var lvi = new ListViewItem(_fi.Name, 1);
 
 								// Each extension's shell icon is fetched once and stored under the
@@ -125,8 +123,7 @@ namespace elneRa
 										(uint)Marshal.SizeOf(shinfo),
 										ShgfiIcon | ShgfiSmallIcon);
 
-									icon = Icon.FromHandle(shinfo.hIcon);
-									this.imageList1.Images.Add(_fi.Extension, icon);
+									this.imageList1.Images.Add(_fi.Extension, Icon.FromHandle(shinfo.hIcon));
 								}
 
 								lvi.ImageKey = _fi.Extension;

@@ -113,7 +113,7 @@ namespace elneRa.special
             }
         }
 
-        public static String CopyImageToTemp(String filename, String refactoredFullName)
+        public static String CopyImageToTemp(String filename, String tempFullName)
         {
 
             try
@@ -121,7 +121,7 @@ namespace elneRa.special
                 using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read))
                 {
                     // FileMode.Create overwrites an existing cached copy entirely.
-                    using (FileStream stream = new FileStream(refactoredFullName, FileMode.Create))
+                    using (FileStream stream = new FileStream(tempFullName, FileMode.Create))
                     {
                         fs.CopyTo(stream);
                         fs.Close();
@@ -130,7 +130,7 @@ namespace elneRa.special
 
                 }
 
-                return (refactoredFullName);
+                return (tempFullName);
             }
             catch (Exception)
             {
